@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+
+
+using LorraVan.Business;
+using LorraVan.SDLib.Business;
+
+namespace LorraVan.SDLib
+{
+    /// <summary>
+    /// So that we can add the results of the methods and then expose them
+    /// </summary>
+    public  class AddInfoList : List<AddInfo>
+    {
+    }
+}

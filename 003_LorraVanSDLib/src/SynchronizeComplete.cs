@@ -1,0 +1,7 @@
+namespace LorraVan.SDLib
+{
+    /// <summary>
+    /// Asynchronous notification delegate
+    /// </summary>
+    public delegate void SynchronizeCompleteDelegate(SynchronizeEventArgs e);
+}

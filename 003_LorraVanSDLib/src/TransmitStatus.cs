@@ -1,0 +1,38 @@
+namespace LorraVan.SDLib
+{
+    /// <summary>
+    /// Specifies the TransmissionQueue status.
+    /// </summary>
+    public enum TransmitStatus
+    {
+        /// <summary>
+        /// The object neither completed nor ready.
+        /// </summary>
+        Incomplete = 0,
+        /// <summary>
+        /// The object has been on the drive and ready to be sent.
+        /// </summary>
+        Ready = 1,
+        /// <summary>
+        /// The object has been sent to the queue.
+        /// </summary>
+        Submitted = 2,
+        /// <summary>
+        /// The object is in transit.
+        /// </summary>
+        Sending = 3,
+
+        /// <summary>
+        /// The object has been received.
+        /// </summary>
+        Sent = 4,
+        /// <summary>
+        /// The object is in the process of being transmitted.
+        /// </summary>
+        Transmitting = 5,
+        /// <summary>
+        /// The object has been transmitted.
+        /// </summary>
+        Transmitted = 6
+    }
+}
