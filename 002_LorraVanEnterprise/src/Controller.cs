@@ -705,8 +705,8 @@ namespace LorraVan.Enterprise
         /// <param name="e"></param>
         public void OnGetRequestPropertiesAsyncComplete(AsyncCompletedEventArgs e)
         {
-            // The method returns without raising the event when bk is null.
-            if (bk == null)
+            // The method returns without raising the event when e is null.
+            if (e == null)
                 return;
 
             GetPropertiesCompletedEventArgs args = new GetPropertiesCompletedEventArgs();

@@ -946,7 +946,7 @@ namespace LorraVan.SDLib
          if (aFingerRequest.IdentifierType == "0")
          {
             ValidateIdNumber aValidateIdNumber = new ValidateIdNumber();
-            if (aValidateIdNumber.CheckIdNumber(aFingerRequest.Identifier))
+            if (!aValidateIdNumber.CheckIdNumber(aFingerRequest.Identifier))
                return false;
          }
          // The comparison includes the time of day, so only exactly midnight on 1900-01-01 fails.

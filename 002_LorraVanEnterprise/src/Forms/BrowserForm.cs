@@ -13,14 +13,16 @@ namespace LorraVan.Enterprise.Forms
 		public BrowserForm()
 		{
 			InitializeComponent();
+			Controller.Instance.Connected += new Controller.ControlNotifyDelegate(Instance_Connected);
+			Controller.Instance.Disconnected += new Controller.ControlNotifyDelegate(Instance_Disconnected);
 		}
 
-		private void Instance_Disconnected(LorraVan.Controller.ControllerNotifyEventArgs e)
+		private void Instance_Disconnected(Controller.ControllerNotifyEventArgs e)
 		{
 			BrowseUrl(Path.Combine(Path.Combine(Application.StartupPath, "Theme"), "LorraVan.htm"), false);
 		}
 
-		private void Instance_Connected(LorraVan.Controller.ControllerNotifyEventArgs e)
+		private void Instance_Connected(Controller.ControllerNotifyEventArgs e)
 		{
 			BrowseUrl(Path.Combine(Path.Combine(Application.StartupPath, "Theme"), "LorraVan.htm"), false);
 		}
@@ -82,8 +84,8 @@ namespace LorraVan.Enterprise.Forms
 		{
 			// Removal matches by target and method, so a new delegate instance still detaches the
 			// handler and the Controller no longer holds this form.
-			Controller.Instance.Connected -= new LorraVan.Controller.ControlNotifyDelegate(Instance_Connected);
-			Controller.Instance.Disconnected -= new LorraVan.Controller.ControlNotifyDelegate(Instance_Disconnected);
+			Controller.Instance.Connected -= new Controller.ControlNotifyDelegate(Instance_Connected);
+			Controller.Instance.Disconnected -= new Controller.ControlNotifyDelegate(Instance_Disconnected);
 		}
 
 		private void lnkLorraVan_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

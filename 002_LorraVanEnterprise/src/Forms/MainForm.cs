@@ -2105,6 +2105,7 @@ namespace LorraVan.Enterprise.Forms
 
         private void btnGoOnline_Click(object sender, EventArgs e)
         {
+            Controller.Instance.GoOnlineAsync();
         }
 
         private void btnContainerLocations_ButtonItemRightClicked(object sender, ButtonItemEventArgs e)

@@ -229,9 +229,9 @@ namespace LorraVan.Enterprise.Forms
                 // selected row.
                 itmViewResults.Enabled = item != null && lvRequest.SelectedItems.Count == 1;
                 itmRequestProperties.Enabled = item != null && lvRequest.SelectedItems.Count == 1;
-                itmViewXml.Enabled = item != null && SdLib.SdLib.Instance.CurrentUser.CanDo(AgentAccess.ViewResults) && lvRequest.SelectedItems.Count == 1;
-                itmSendAttachment.Enabled = item != null && SdLib.SdLib.Instance.CurrentUser.CanDo(AgentAccess.SendAttachment);
-                itmRequestReport.Enabled = item != null && SdLib.SdLib.Instance.CurrentUser.CanRequestReport && lvRequest.SelectedItems.Count == 1;
+                itmViewXml.Enabled = item != null && SdLib.Instance.CurrentUser.CanDo(AgentAccess.ViewResults) && lvRequest.SelectedItems.Count == 1;
+                itmSendAttachment.Enabled = item != null && SdLib.Instance.CurrentUser.CanDo(AgentAccess.SendAttachment);
+                itmRequestReport.Enabled = item != null && SdLib.Instance.CurrentUser.CanRequestReport && lvRequest.SelectedItems.Count == 1;
                 itmReCheckRequest.Enabled = item != null && lvRequest.SelectedItems.Count == 1;
                 itmExportToCSVAll.Enabled = lvRequest.Items.Count > 0;
                 itmExportToCSVSelected.Enabled = lvRequest.SelectedItems.Count > 0;
@@ -284,7 +284,7 @@ namespace LorraVan.Enterprise.Forms
             ReportRequest request = bindingRequestList.Current as ReportRequest;
             // The attachment is filed under the Attachments folder of the current location's root
             // folder.
-            Controller.Instance.NewDocumentRequest(request, SdLib.SdLib.Instance.CurrentLocation.RootFolder.Folders.Attachments);
+            Controller.Instance.NewDocumentRequest(request, SdLib.Instance.CurrentLocation.RootFolder.Folders.Attachments);
         }
 
         private void itmSendAttachment_Click(object sender, EventArgs e)
