@@ -2,7 +2,6 @@ using System;
 
 
 using LorraVan.Business;
-using LorraVan.SDLib.Business;
 using LorraVan.Support;
 
 namespace LorraVan.SDLib

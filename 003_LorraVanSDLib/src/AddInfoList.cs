@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 
 using LorraVan.Business;
-using LorraVan.SDLib.Business;
 
 namespace LorraVan.SDLib
 {

@@ -20,6 +20,19 @@ namespace LorraVan.SDLib
         Received = 6,
         AlreadyUploaded = 7,
         AlreadyReceived = 8,
-        Cancelled = 9
+        Cancelled = 9,
+        /// <summary>
+        /// The answer could not be received by the service.
+        /// </summary>
+        Error_Receiving = 10,
+        /// <summary>
+        /// Other names 002 gives these states.
+        /// </summary>
+        Initialized = New,
+        Saved = Read,
+        Queued = Submitted,
+        Complete = Transmitted,
+        Alerady_Sent = AlreadyUploaded,
+        Already_Received = AlreadyReceived
     }
 }

@@ -28,6 +28,10 @@ namespace LorraVan.SDLib
         /// <summary>
         /// Values are sent and stored as numbers; new statuses go after the existing ones.
         /// </summary>
-        AlreadyUploaded = 4
+        AlreadyUploaded = 4,
+
+        Error = 5,
+
+        Completed = Transmitted
     }
 }

@@ -18,6 +18,8 @@ namespace LorraVan.SDLib
         /// <summary>
         /// Copy updates from AFIS to MORPHO
         /// </summary>
-        UpdateMORPHO = 2
+        UpdateMORPHO = 2,
+        CancelOperation = 3,
+        UpdateModuleMorphoDevice = UpdateMORPHO
     }
 }

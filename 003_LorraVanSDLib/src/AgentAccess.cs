@@ -59,6 +59,32 @@ namespace LorraVan.SDLib
         /// New roles take the next number; existing numbers must stay fixed, because a role is
         /// identified by its number.
         /// </summary>
-        BlockOfflineLogin = 12
+        BlockOfflineLogin = 12,
+        /// <summary>
+        /// Other names 002 gives these rights (same bit).
+        /// </summary>
+        SubClient = RequestOnBehalf,
+        Agent = RequestOnBehalf,
+        SendRequests = SendRequest,
+        Submit = SendRequest,
+        Proceed = SendRequest,
+        CanAttach = SendRequest,
+        Regular = SendRequest,
+        SendAttachment = SendRequest,
+        Upload = SendRequest,
+        SetupScreening = ChangeURI,
+        ViewXml = ViewXML,
+        CanViewXml = ViewXML,
+        Administrator = ViewXML,
+        ViewResults = ViewXML,
+        CaptureFingerprints = CaptureFP,
+        ComposeFingerprints = CaptureFP,
+        ViewFingers = ViewFingerPrint,
+        ViewFingerprintImages = ViewFingerPrint,
+        ItemType = EditAfis,
+        PerformVerification = EditAfis,
+        Editor = EditAfis,
+        MaintainAgents = AdministerAgents,
+        SetOrderNumbers = SetMultipleOrderNumbers
     }
 }

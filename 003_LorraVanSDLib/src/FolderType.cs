@@ -41,6 +41,27 @@ namespace LorraVan.SDLib
         /// <summary>
         /// Specifies that the folder is the attachments folder.
         /// </summary>
-        Attachments = 8
+        Attachments = 8,
+        /// <summary>
+        /// Other names 002 gives these folder types.
+        /// </summary>
+        Location = Root,
+        FileDraft = Draft,
+        Regular = Draft,
+        Inbox = Draft,
+        FileSubmittedNotSent = Outbox,
+        FileSubmittedSent = Sent,
+        Completed = Sent,
+        UserDefined = User,
+        Local = User,
+        FileGroup = User,
+        Deleted = DeletedItems,
+        DeletedRequests = DeletedItems,
+        Trash = DeletedItems,
+        FileDeleted = DeletedItems,
+        Fingerprint = FingerPrints,
+        NoTypeAFIS = FingerPrints,
+        Attachment = Attachments,
+        Captured = Attachments
     }    
 }

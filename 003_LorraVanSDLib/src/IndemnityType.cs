@@ -19,6 +19,8 @@ namespace LorraVan.SDLib
         /// <summary>
         /// The indemnity is manual
         /// </summary>
-        Manual = 2
+        Manual = 2,
+        optional = 3,
+        NoIndemnity = None
     }
 }

@@ -104,6 +104,11 @@ namespace LorraVan.SDLib
             get { return _item.ItemTypeName; }
         }
     
+        public int ItemTypeKey
+        {
+            get { return _item.ItemTypeKey; }
+        }
+
         public int ItemTypeCategoryKey
         {
             get { return _item.ItemTypeCategoryKey; }

@@ -13,6 +13,7 @@ namespace LorraVan.SDLib
         /// This Location was created from another application link, a database type folder, like outlook mail database
         /// where you could get request tagged with a specific message tag and desitnation email address
         /// </summary>
-        MsSql = 1
+        MsSql = 1,
+        Local = File
     }
 }

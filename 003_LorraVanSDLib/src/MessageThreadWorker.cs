@@ -66,7 +66,7 @@ namespace LorraVan.SDLib
       _requestedStop = true;
     }
     /// <summary>
-    /// Returns the first location whose reference plus a backslash prefixes the path, ignoring
+    /// Returns the first location whose reference plus a directory separator prefixes the path, ignoring
     /// case; the separator keeps "C:\A" from matching "C:\AB\x". Null if none matches.
     /// </summary>
     private Location GetLocationFromPath(LocationList aLocationList, String aPath)
@@ -77,7 +77,7 @@ namespace LorraVan.SDLib
         {
           String first, second;
           first = aPath;
-          second = loc.Reference + "\\";
+          second = loc.Reference + Path.DirectorySeparatorChar;
           if (first.Length >= second.Length && String.Compare(first, 0, second, 0, second.Length, true) == 0)
           {
             return loc;

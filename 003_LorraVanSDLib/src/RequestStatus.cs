@@ -14,5 +14,7 @@ namespace LorraVan.SDLib
         /// The object has been obtained.
         /// </summary>
         Complete = 1,
+
+        Completed = Complete
     }
 }

@@ -33,6 +33,23 @@ namespace LorraVan.SDLib
         /// <summary>
         /// The object has been transmitted.
         /// </summary>
-        Transmitted = 6
+        Transmitted = 6,
+        /// <summary>
+        /// Other names 002 gives these states.
+        /// </summary>
+        tsIncomplete = Incomplete,
+        tsReady = Ready,
+        tsSubmitted = Submitted,
+        tsSending = Sending,
+        tsSent = Sent,
+        tsTransmitting = Transmitting,
+        tsTransmitted = Transmitted,
+        Draft = Incomplete,
+        Unsent = Incomplete,
+        New = Incomplete,
+        Failed = Ready,
+        Invalid = Ready,
+        Completed = Transmitted,
+        Outbox = Transmitted
     }
 }

@@ -1,0 +1,8 @@
+using System.Collections.Generic;
+
+namespace LorraVan.Business
+{
+    public class InputAttributeList : List<InputAttribute>
+    {
+    }
+}

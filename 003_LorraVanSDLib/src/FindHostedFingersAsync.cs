@@ -1,0 +1,7 @@
+namespace LorraVan.SDLib
+{
+    /// <summary>
+    /// Completion notification of FindFingerPrintHostAsync.
+    /// </summary>
+    public delegate void FindHostedFingersAsyncCompletedDelegate(GetFingerprintHostAsyncEventArgs e);
+}
