@@ -3,7 +3,8 @@
 // update information). The real service cannot be had; this program keeps what clients send in a data folder and
 // answers from that and from the seed data file it ships (seed.xml). It listens on 127.0.0.1 only.
 //
-// Usage: dotnet LorraVan.StandInService.dll --port N [--data DIR]
+// Usage: dotnet LorraVan.StandInService.dll --port N [--data DIR] [--exit-on-stdin-close]
+// (--exit-on-stdin-close: stop when standard input closes, so a test run that dies takes the service with it)
 using SoapCore;
 
 namespace LorraVan.StandInService
@@ -17,6 +18,7 @@ namespace LorraVan.StandInService
         {
             int port = 0;
             string dataFolder = null;
+            bool exitOnStdinClose = Array.IndexOf(args, "--exit-on-stdin-close") >= 0;
             for (int i = 0; i < args.Length - 1; i++)
             {
                 if (args[i] == "--port") port = int.Parse(args[i + 1]);
@@ -66,6 +68,17 @@ namespace LorraVan.StandInService
                 string xml = store.GetReportXmlForWeb(requestKey);
                 return xml == null ? Results.NotFound() : Results.Text(xml, "text/xml");
             });
+
+            if (exitOnStdinClose)
+            {
+                Thread watcher = new Thread(() =>
+                {
+                    Console.In.ReadToEnd();
+                    app.Lifetime.StopApplication();
+                });
+                watcher.IsBackground = true;
+                watcher.Start();
+            }
 
             Console.WriteLine("LorraVan stand-in service on http://127.0.0.1:" + port + " data " + dataFolder);
             app.Run("http://127.0.0.1:" + port);

@@ -18,6 +18,7 @@ namespace LorraVan.Tests
     public class ServiceFixture : IDisposable
     {
         private Process _process;
+        private string _buildFolder;
 
         public int Port { get; private set; }
         public string DataFolder { get; private set; }
@@ -34,7 +35,11 @@ namespace LorraVan.Tests
         {
             string vDll = Environment.GetEnvironmentVariable("LV_SERVICE_DLL");
             if (String.IsNullOrEmpty(vDll))
-                vDll = BuildService();
+            {
+                // A folder of its own, so that test runs side by side do not overwrite each other's service.
+                _buildFolder = Path.Combine(Path.GetTempPath(), "lv-service-build-" + Guid.NewGuid().ToString("N"));
+                vDll = BuildService(_buildFolder);
+            }
 
             TcpListener vListener = new TcpListener(IPAddress.Loopback, 0);
             vListener.Start();
@@ -42,8 +47,10 @@ namespace LorraVan.Tests
             vListener.Stop();
 
             DataFolder = Path.Combine(Path.GetTempPath(), "lv-service-test-" + Guid.NewGuid().ToString("N"));
-            ProcessStartInfo vInfo = new ProcessStartInfo("dotnet", "\"" + vDll + "\" --port " + Port + " --data \"" + DataFolder + "\"");
+            ProcessStartInfo vInfo = new ProcessStartInfo("dotnet", "\"" + vDll + "\" --port " + Port + " --data \"" + DataFolder + "\" --exit-on-stdin-close");
             vInfo.UseShellExecute = false;
+            // The service stops when this pipe closes, also when the test run ends without disposing the fixture.
+            vInfo.RedirectStandardInput = true;
             vInfo.RedirectStandardOutput = true;
             vInfo.RedirectStandardError = true;
             _process = Process.Start(vInfo);
@@ -77,10 +84,10 @@ namespace LorraVan.Tests
             return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(aSourceFile), "..", ".."));
         }
 
-        private static string BuildService()
+        private static string BuildService(string aOut)
         {
             string vProject = Path.Combine(RepositoryRoot(), "stubs", "Service", "LorraVan.StandInService.csproj");
-            string vOut = Path.Combine(Path.GetTempPath(), "lv-service-build");
+            string vOut = aOut;
             ProcessStartInfo vInfo = new ProcessStartInfo("dotnet", "build \"" + vProject + "\" -c Release -o \"" + vOut + "\" -nologo -v quiet");
             vInfo.UseShellExecute = false;
             // The test run's own MSBuild settings must not steer this separate build.
@@ -112,13 +119,19 @@ namespace LorraVan.Tests
             catch (InvalidOperationException)
             {
             }
-            try
+            foreach (string vFolder in new string[] { DataFolder, _buildFolder })
             {
-                if (Directory.Exists(DataFolder))
-                    Directory.Delete(DataFolder, true);
-            }
-            catch (IOException)
-            {
+                try
+                {
+                    if (vFolder != null && Directory.Exists(vFolder))
+                        Directory.Delete(vFolder, true);
+                }
+                catch (IOException)
+                {
+                }
+                catch (UnauthorizedAccessException)
+                {
+                }
             }
         }
     }
