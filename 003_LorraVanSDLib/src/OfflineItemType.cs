@@ -31,7 +31,7 @@ namespace LorraVan.SDLib
 
         IEnumerable<IEnumerable<IAttribute>> IItemType.AttributeList
         {
-            get { return _attributeList; }
+            get { return _attributeList.ConvertAll(s => s.ConvertAll<IAttribute>(a => a)); }
             set
             {
                 _attributeList = new List<List<OfflineAttribute>>();
