@@ -15,8 +15,17 @@ namespace LorraVan.Components
     /// list sorts by a column (header click), groups rows, draws cell images and renderers, shows a
     /// message while empty and exports its rows to CSV.
     /// </summary>
-    public class ObjectListView : ListView
+    public class ObjectListView : ListView, ISupportInitialize
     {
+        #region ISupportInitialize
+        /// <summary>
+        /// The designer brackets the list's set-up with BeginInit/EndInit; nothing is deferred.
+        /// </summary>
+        public void BeginInit() { }
+
+        public void EndInit() { }
+        #endregion
+
         #region Class Variables
         private List<OLVColumn> _allColumns = new List<OLVColumn>();
         private OLVColumn _lastSortColumn;

@@ -334,13 +334,8 @@ namespace LorraVan.Enterprise {
     }
     private void DoUpdate(Boolean aSilent, string aFileName) {
       String fPath = "";
-      ProcessModule cMod = Process.GetCurrentProcess().MainModule;
-      // Takes the folder of the running executable. If the path has no backslash, fPath stays
-      // empty and the updater is looked for at "\" plus the name.
-      int pos = cMod.FileName.LastIndexOf('\\');
-      if (pos > 0) fPath = cMod.FileName.Substring(0, pos);
-      fPath += "\\";
-      fPath += aFileName;
+      // Takes the folder of the running program; the updater lies beside it.
+      fPath = Path.Combine(Application.StartupPath, aFileName);
 
       if (File.Exists(fPath)) {
         // Quotes in the URL become %22 so the value cannot end the quoted -url argument early. A

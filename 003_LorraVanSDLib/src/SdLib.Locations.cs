@@ -101,8 +101,9 @@ namespace LorraVan.SDLib
                foreach (Folder vFolder in new List<Folder>(vRoot.Folders))
                   vRoot.RemoveFolder(vFolder);
 
+               // The standard folders come first, in their fixed order, so Drafts leads the tree.
                foreach (string vName in Folder.StandardFolderNames)
-                  Directory.CreateDirectory(Path.Combine(aLocation.Reference, vName));
+                  vRoot.AddFolder(vName);
                LoadFolders(vRoot, aLocation.Reference);
             }
          }
@@ -123,7 +124,8 @@ namespace LorraVan.SDLib
       }
 
       /// <summary>
-      /// Adds a folder for every directory below aPath, depth first, in name order.
+      /// Adds a folder for every directory below aPath, depth first, in name order; folders
+      /// already held are kept in place.
       /// </summary>
       private void LoadFolders(Folder aFolder, string aPath)
       {

@@ -182,6 +182,8 @@ namespace LorraVan.Tests
 
                 string[] vNames = vLocation.RootFolder.Folders.Select(f => f.Name).ToArray();
                 Assert.Contains("Customers", vNames);
+                // The standard folders lead, Drafts first: the main form opens the first folder.
+                Assert.Equal(FolderType.Draft, vLocation.RootFolder.Folders[0].Type);
                 Assert.NotNull(vLocation.RootFolder.Folders.SentItems);
                 Assert.True(Directory.Exists(Path.Combine(vReference, vLocation.RootFolder.Folders.SentItems.Name)));
 

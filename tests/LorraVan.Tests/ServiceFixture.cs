@@ -21,6 +21,11 @@ namespace LorraVan.Tests
         private string _buildFolder;
 
         public int Port { get; private set; }
+
+        /// <summary>
+        /// The built service that runs, for a second instance with other data.
+        /// </summary>
+        public string ServiceDll { get; private set; }
         public string DataFolder { get; private set; }
 
         /// <summary>
@@ -41,6 +46,7 @@ namespace LorraVan.Tests
                 vDll = BuildService(_buildFolder);
             }
 
+            ServiceDll = vDll;
             TcpListener vListener = new TcpListener(IPAddress.Loopback, 0);
             vListener.Start();
             Port = ((IPEndPoint)vListener.LocalEndpoint).Port;

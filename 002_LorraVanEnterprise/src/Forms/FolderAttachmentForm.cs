@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using LorraVan.Business;
+using RequestType = LorraVan.Business.RequestType;
 using LorraVan.Components;
 using LorraVan.SDLib;
 using LorraVan.Enterprise.Properties;

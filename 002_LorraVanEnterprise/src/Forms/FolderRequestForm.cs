@@ -9,7 +9,7 @@ using LorraVan.Components;
 using LorraVan.Enterprise.Forms;
 using LorraVan.Enterprise.Properties;
 using LorraVan.SDLib;
-using LorraVan.Business;
+using RequestType = LorraVan.Business.RequestType;
 using LorraVan.Enterprise.Support;
 
 namespace LorraVan.Enterprise.Forms

@@ -17,7 +17,7 @@ namespace LorraVan.Enterprise.Upgrades
 		{
 			//get attributes
 			string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-			string folder = Path.Combine(path, "LorraVan\\Data");
+			string folder = Path.Combine(path, Path.Combine("LorraVan", "Data"));
 			string file = Path.Combine(folder, "lorravan.dat");
 
 			//loadand read options

@@ -32,7 +32,7 @@ namespace LorraVan.Enterprise.Upgrades
 		{
 			// update from xml 
 			string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-			string folder = Path.Combine(path, "LorraVan\\Data");
+			string folder = Path.Combine(path, Path.Combine("LorraVan", "Data"));
 			string file = Path.Combine(folder, "lorravan.dat");
 
 			//load and read options

@@ -27,7 +27,7 @@ namespace LorraVan.Enterprise.Upgrades {
         public void Execute() {
             // Roaming application data is per Windows user, so only the current user's settings
             // are rewritten.
-            string datafolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LorraVan\\Data");
+            string datafolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Path.Combine("LorraVan", "Data"));
             string settingsfile = Path.Combine(datafolder, "lorravan.dat");
 
             SdLib sdlib = new SdLib();

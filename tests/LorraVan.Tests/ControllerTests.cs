@@ -1,0 +1,286 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using LorraVan.Enterprise;
+using LorraVan.SDLib;
+using Xunit;
+
+namespace LorraVan.Tests
+{
+    /// <summary>
+    /// The program's start (the steps Controller.Run takes before the message loop), its options,
+    /// and login through the Controller against the stand-in service. Each test starts with its own
+    /// empty application data folder (XDG_CONFIG_HOME, which Mono takes for ApplicationData).
+    /// </summary>
+    [Collection("Service")]
+    public class ControllerTests : IDisposable
+    {
+        private readonly ServiceFixture _service;
+        private readonly string _configHome;
+        private readonly string _oldConfigHome;
+        private bool _started;
+        private Process _otherService;
+        private string _otherServiceFolder;
+
+        public ControllerTests(ServiceFixture aService)
+        {
+            _service = aService;
+            _oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            _configHome = Path.Combine(Path.GetTempPath(), "lv-controller-test-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _configHome);
+        }
+
+        public void Dispose()
+        {
+            if (_started)
+                Controller.Instance.Close();
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _oldConfigHome);
+            if (_otherService != null && !_otherService.HasExited)
+            {
+                _otherService.Kill();
+                _otherService.WaitForExit(5000);
+            }
+            DeleteFolder(_otherServiceFolder);
+            DeleteFolder(_configHome);
+        }
+
+        private string DataPath
+        {
+            get { return Path.Combine(Path.Combine(_configHome, "LorraVan"), "Data"); }
+        }
+
+        private string OptionsFile
+        {
+            get { return Path.Combine(DataPath, "lorravan.dat"); }
+        }
+
+        private void Start()
+        {
+            Assert.True(Controller.Instance.InitializeController());
+            _started = true;
+        }
+
+        private void Stop()
+        {
+            Controller.Instance.Close();
+            _started = false;
+        }
+
+        /// <summary>
+        /// Saved options as a user leaves them, pointing the live primary service at 127.0.0.1.
+        /// </summary>
+        private void WriteOptions(Options aOptions)
+        {
+            Directory.CreateDirectory(DataPath);
+            Controller.Instance.SaveOptionsToFile(OptionsFile, aOptions);
+        }
+
+        private static Options ServiceOptions(int aPort)
+        {
+            Options vOptions = new Options();
+            vOptions.OnlineSettings.WebService.Uri = "127.0.0.1";
+            vOptions.OnlineSettings.WebService.Port = aPort;
+            vOptions.OnlineSettings.WebService.Secure = false;
+            return vOptions;
+        }
+
+        [Fact]
+        public void FirstStartCreatesOptionsAndTheDefaultLocation()
+        {
+            Start();
+
+            Options vSaved = null;
+            Controller.Instance.LoadOptionsFromFile(OptionsFile, ref vSaved);
+            Assert.Equal(5, vSaved.Version);
+            Location vLocation = Assert.Single(Controller.Instance.LocationList);
+            Assert.Equal("My Requests", vLocation.Name);
+            Assert.Equal(Path.Combine(DataPath, "Requests"), vLocation.Reference);
+            Assert.Same(vLocation, SdLib.Instance.CurrentLocation);
+            Assert.True(Directory.Exists(Path.Combine(DataPath, "AddInfo")));
+            Assert.False(Controller.Instance.IsOnline);
+        }
+
+        [Fact]
+        public void OptionsAreSavedEncryptedAndReadAtTheNextStart()
+        {
+            Start();
+            Controller.Instance.Options.BranchExpandLevel = 3;
+            Controller.Instance.Options.OnlineSettings.WebService.Port = 8443;
+            Controller.Instance.SaveOptionsToFile(OptionsFile, Controller.Instance.Options);
+            Stop();
+
+            Assert.DoesNotContain("BranchExpandLevel", Encoding.UTF8.GetString(File.ReadAllBytes(OptionsFile)));
+            Start();
+            Assert.Equal(3, Controller.Instance.Options.BranchExpandLevel);
+            Assert.Equal("https://www.newco.example:8443/Secure/Services/epcvRequest/epcvRequest.asmx",
+                Controller.Instance.Options.OnlineSettings.WebService.Text);
+        }
+
+        [Fact]
+        public void StartUpgradesAnOldOptionsFile()
+        {
+            Options vOld = new Options();
+            vOld.Version = 1;
+            vOld.OnlineSecondarySettings.WebService.Uri = "secondary.oldco.example";
+            WriteOptions(vOld);
+
+            Start();
+
+            Assert.Equal(5, Controller.Instance.Options.Version);
+            Assert.Equal("www.verification-service.example", Controller.Instance.Options.OnlineSecondarySettings.WebService.Uri);
+        }
+
+        [Fact]
+        public void StartLeavesCurrentOptionsAsTheUserSetThem()
+        {
+            Options vCurrent = new Options();
+            vCurrent.OnlineSecondarySettings.WebService.Uri = "secondary.example.org";
+            WriteOptions(vCurrent);
+
+            Start();
+
+            Assert.Equal("secondary.example.org", Controller.Instance.Options.OnlineSecondarySettings.WebService.Uri);
+        }
+
+        [Fact]
+        public void LoginAndLogoutAgainstTheService()
+        {
+            WriteOptions(ServiceOptions(_service.Port));
+            Start();
+            Assert.True(Controller.Instance.IsOnline);
+
+            Controller.Instance.DoLogin("agent", "agent123", true, false, Controller.Instance.GetProductVersion());
+            Assert.True(Controller.Instance.IsLoggedIn);
+            Assert.Equal("agent", SdLib.Instance.CurrentUser.Username);
+
+            Controller.Instance.Logout();
+            Assert.False(Controller.Instance.IsLoggedIn);
+            Assert.False(SdLib.Instance.LoggedIn);
+        }
+
+        [Fact]
+        public void WrongPasswordLeavesTheUserLoggedOut()
+        {
+            WriteOptions(ServiceOptions(_service.Port));
+            Start();
+
+            Assert.ThrowsAny<Exception>(() => Controller.Instance.DoLogin("agent", "wrong", true, false, Controller.Instance.GetProductVersion()));
+            Assert.False(Controller.Instance.IsLoggedIn);
+            Assert.False(SdLib.Instance.LoggedIn);
+        }
+
+        [Fact]
+        public void OfflineLoginUsesTheProfileCachedByAnOnlineLogin()
+        {
+            WriteOptions(ServiceOptions(_service.Port));
+            Start();
+            Controller.Instance.DoLogin("agent", "agent123", true, false, Controller.Instance.GetProductVersion());
+            Controller.Instance.Logout();
+
+            Controller.Instance.WorkOffline();
+            Controller.Instance.DoLogin("agent", "agent123", false, false, Controller.Instance.GetProductVersion());
+
+            Assert.True(Controller.Instance.IsLoggedIn);
+            Assert.False(Controller.Instance.IsOnline);
+            Assert.Equal("agent", SdLib.Instance.CurrentUser.Username);
+        }
+
+        [Fact]
+        public void LoginOfAVersionOutsideTheServiceWindowIsRefused()
+        {
+            // The program (5.x) is newer than this service allows.
+            int vPort = StartOtherService("4.9.9.9");
+            WriteOptions(ServiceOptions(vPort));
+            Start();
+
+            using (CloseMessagesSoon())
+                Controller.Instance.DoLogin("agent", "agent123", true, false, Controller.Instance.GetProductVersion());
+
+            Assert.False(Controller.Instance.IsLoggedIn);
+            Assert.False(SdLib.Instance.LoggedIn);
+        }
+
+        #region Helpers
+        /// <summary>
+        /// Closes the message box the Controller shows on this thread (its dialog loop runs the timer).
+        /// </summary>
+        private static IDisposable CloseMessagesSoon()
+        {
+            System.Windows.Forms.Timer vTimer = new System.Windows.Forms.Timer();
+            vTimer.Interval = 300;
+            vTimer.Tick += delegate
+            {
+                foreach (Form vForm in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+                    vForm.Close();
+            };
+            vTimer.Start();
+            return vTimer;
+        }
+
+        /// <summary>
+        /// A second stand-in service (built by the fixture) whose allowed versions end at aMaxVersion.
+        /// </summary>
+        private int StartOtherService(string aMaxVersion)
+        {
+            string vDll = _service.ServiceDll;
+            _otherServiceFolder = Path.Combine(Path.GetTempPath(), "lv-service-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(_otherServiceFolder);
+            string vSeed = File.ReadAllText(Path.Combine(Path.GetDirectoryName(vDll), "seed.xml"));
+            File.WriteAllText(Path.Combine(_otherServiceFolder, "store.xml"),
+                vSeed.Replace("<MaxLorraVanVersion>5.9.9.9</MaxLorraVanVersion>", "<MaxLorraVanVersion>" + aMaxVersion + "</MaxLorraVanVersion>"));
+
+            TcpListener vListener = new TcpListener(IPAddress.Loopback, 0);
+            vListener.Start();
+            int vPort = ((IPEndPoint)vListener.LocalEndpoint).Port;
+            vListener.Stop();
+
+            ProcessStartInfo vInfo = new ProcessStartInfo("dotnet", "\"" + vDll + "\" --port " + vPort + " --data \"" + _otherServiceFolder + "\"");
+            vInfo.UseShellExecute = false;
+            vInfo.RedirectStandardOutput = true;
+            vInfo.RedirectStandardError = true;
+            _otherService = Process.Start(vInfo);
+            _otherService.OutputDataReceived += (s, e) => { };
+            _otherService.ErrorDataReceived += (s, e) => { };
+            _otherService.BeginOutputReadLine();
+            _otherService.BeginErrorReadLine();
+
+            DateTime vUntil = DateTime.Now.AddSeconds(60);
+            while (true)
+            {
+                try
+                {
+                    HttpWebRequest vRequest = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:" + vPort + "/ksoUpdates/update.xml");
+                    vRequest.Proxy = null;
+                    vRequest.Timeout = 2000;
+                    using (vRequest.GetResponse())
+                        return vPort;
+                }
+                catch (WebException)
+                {
+                    if (_otherService.HasExited || DateTime.Now > vUntil)
+                        throw new InvalidOperationException("The second stand-in service did not start.");
+                    Thread.Sleep(250);
+                }
+            }
+        }
+
+        private static void DeleteFolder(string aFolder)
+        {
+            try
+            {
+                if (aFolder != null && Directory.Exists(aFolder))
+                    Directory.Delete(aFolder, true);
+            }
+            catch (IOException)
+            {
+            }
+        }
+        #endregion
+    }
+}

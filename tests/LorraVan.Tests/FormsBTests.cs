@@ -1,0 +1,174 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using LorraVan.Components;
+using LorraVan.Enterprise;
+using LorraVan.Enterprise.Forms;
+using LorraVan.SDLib;
+using Xunit;
+
+namespace LorraVan.Tests
+{
+    /// <summary>
+    /// Forms part B: order numbers set on saved requests, prerequisite documents removed through
+    /// the Controller's document dialog, a notification read in the notifications list. Uses
+    /// SdLib.Instance, hence the shared collection.
+    /// </summary>
+    [Collection("Service")]
+    public class FormsBTests : IDisposable
+    {
+        private readonly ServiceFixture _service;
+        private readonly string _dataFolder;
+        private readonly Location _location;
+
+        public FormsBTests(ServiceFixture aService)
+        {
+            _service = aService;
+            _dataFolder = Path.Combine(Path.GetTempPath(), "lv-h13-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(_dataFolder);
+
+            SdLib.Instance.Logout();
+            SdLib.Instance.DataFolder = _dataFolder;
+
+            _location = new Location();
+            _location.Name = "Requests";
+            _location.Type = LocationType.File;
+            _location.Reference = Path.Combine(_dataFolder, "Requests");
+            Directory.CreateDirectory(_location.Reference);
+            SdLib.Instance.AddLocation(_location);
+            SdLib.Instance.CurrentLocation = _location;
+        }
+
+        public void Dispose()
+        {
+            SdLib.Instance.DeleteLocation(_location);
+            SdLib.Instance.StopMessageThread();
+            SdLib.Instance.StopTempMessageThread();
+            SdLib.Instance.Logout();
+        }
+
+        [Fact]
+        public void OrderNumberIsSavedOnEverySelectedRequest()
+        {
+            List<Request> vRequests = new List<Request>();
+            for (int i = 0; i < 2; i++)
+            {
+                Request vRequest = SdLib.Instance.CreateRequest(_location);
+                vRequest.Surname = "Order" + i;
+                SdLib.Instance.SaveRequest(vRequest, null);
+                vRequests.Add(vRequest);
+            }
+
+            using (SetOrderNumberForm vForm = new SetOrderNumberForm(vRequests))
+            {
+                vForm.Show();
+                ((TextBox)vForm.Controls.Find("edtOrderNumber", true)[0]).Text = " PO-4711 ";
+                ((Button)vForm.Controls.Find("btnOK", true)[0]).PerformClick();
+                Assert.Equal(DialogResult.OK, vForm.DialogResult);
+            }
+
+            foreach (Request vRequest in vRequests)
+            {
+                Request vSaved = SdLib.Instance.OpenFileRequest(SdLib.Instance.GetRequestFileName(vRequest));
+                Assert.Equal("PO-4711", vSaved.OrderNumber);
+            }
+        }
+
+        [Fact]
+        public void RemovedStoredDocumentIsFlaggedAndNewOneDropped()
+        {
+            string vFile = Path.Combine(_dataFolder, "proof.txt");
+            File.WriteAllText(vFile, "proof");
+            Request vRequest = SdLib.Instance.CreateRequest(_location);
+            PrerequisiteGroup vGroup = new PrerequisiteGroup();
+            vGroup.Key = 7;
+            vGroup.Description = "Proof of address";
+            SdLib.Instance.AddPrerequisiteDocument(vRequest, vGroup, "stored.txt", vFile);
+
+            PrerequisiteDocument vStored = new PrerequisiteDocument();
+            vStored.DocumentName = "stored.txt";
+            vStored.FileName = "";
+            vGroup.DocumentList.Add(vStored);
+            PrerequisiteDocument vNew = new PrerequisiteDocument();
+            vNew.DocumentName = "new.txt";
+            vNew.FileName = vFile;
+            vGroup.DocumentList.Add(vNew);
+
+            // The dialog opens modal: every row is selected, removed, and the dialog accepted.
+            Timer vTimer = new Timer();
+            vTimer.Interval = 200;
+            vTimer.Tick += delegate
+            {
+                PrerequisiteDocumentForm vForm = Application.OpenForms.OfType<PrerequisiteDocumentForm>().FirstOrDefault(f => f.Visible);
+                if (vForm == null)
+                    return;
+                vTimer.Stop();
+                ListView vList = (ListView)vForm.Controls.Find("lvDocuments", true)[0];
+                foreach (ListViewItem vItem in vList.Items)
+                    vItem.Selected = true;
+                ((Button)vForm.Controls.Find("btnRemove", true)[0]).PerformClick();
+                ((Button)vForm.Controls.Find("btnOK", true)[0]).PerformClick();
+            };
+            vTimer.Start();
+            bool vAccepted;
+            try
+            {
+                vAccepted = Controller.Instance.ShowPrerequisiteDocuments(null, vRequest, new PrerequisiteGroupList(), vGroup);
+            }
+            finally
+            {
+                vTimer.Dispose();
+            }
+
+            Assert.True(vAccepted);
+            PrerequisiteDocument vDocument = Assert.Single(vGroup.DocumentList);
+            Assert.Equal("stored.txt", vDocument.DocumentName);
+            Assert.True(vDocument.Deleted);
+            Assert.True(string.IsNullOrEmpty(vDocument.FileName));
+        }
+
+        [Fact]
+        public void SelectedUnreadNotificationIsMarkedRead()
+        {
+            SdLib.Instance.SetWebURL(_service.Url);
+            SdLib.Instance.Mode = OnlineMode.Online;
+            SdLib.Instance.Login("agent", "1111", "agent123", false, "5.0.0.0", "LORRAVAN");
+
+            using (AgentNotificationsForm vForm = new AgentNotificationsForm())
+            {
+                vForm.Show();
+                SdLib.Instance.GetNotificationsAsync(null);
+                ListView vList = (ListView)vForm.Controls.Find("lvNotifications", true)[0];
+                Label vHeader = (Label)vForm.Controls.Find("lblHeader", true)[0];
+                Pump(() => vList.Items.Count > 0, "notifications not listed");
+
+                int vUnread = SdLib.Instance.GetNotReadCount();
+                ListViewItem vItem = vList.Items.Cast<ListViewItem>().FirstOrDefault(i => ((Notification)((OLVListItem)i).RowObject).Status == NotificationStatus.Unread);
+                if (vItem == null)
+                    return;
+                vItem.Selected = true;
+                string vExpected = string.Format("{0} unread", vUnread - 1);
+                Pump(() => vHeader.Text.Contains(vExpected), "unread count not lowered");
+
+                Assert.Equal(vUnread - 1, SdLib.Instance.GetNotReadCount());
+                vForm.Close();
+            }
+        }
+
+        /// <summary>
+        /// Runs the form's messages until aCondition holds (answers arrive through BeginInvoke).
+        /// </summary>
+        private static void Pump(Func<bool> aCondition, string aMessage)
+        {
+            DateTime vUntil = DateTime.Now.AddSeconds(30);
+            while (!aCondition())
+            {
+                Assert.True(DateTime.Now < vUntil, aMessage);
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+        }
+    }
+}

@@ -1,0 +1,171 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using LorraVan.Components;
+using LorraVan.Enterprise;
+using LorraVan.Enterprise.Forms;
+using LorraVan.SDLib;
+using Xunit;
+
+namespace LorraVan.Tests
+{
+    /// <summary>
+    /// The request editor (RequestForm) against SdLib logged in to the stand-in service: fill, save, reopen.
+    /// </summary>
+    [Collection("Service")]
+    public class RequestFormTests : IDisposable
+    {
+        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+        private readonly string _dataFolder;
+        private readonly Location _location;
+
+        public RequestFormTests(ServiceFixture aService)
+        {
+            _dataFolder = Path.Combine(Path.GetTempPath(), "lv-h11-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(_dataFolder);
+
+            SdLib.Instance.Logout();
+            SdLib.Instance.DataFolder = _dataFolder;
+            SdLib.Instance.BufferOffline = true;
+            SdLib.Instance.SetWebURL(aService.Url);
+            SdLib.Instance.Mode = OnlineMode.Online;
+            SdLib.Instance.Login("agent", "1111", "agent123", false, "5.0.0.0", "LORRAVAN");
+            using (ManualResetEvent vDone = new ManualResetEvent(false))
+            {
+                SynchronizeCompleteDelegate vHandler = e => vDone.Set();
+                SdLib.Instance.SynchronizeCompleted += vHandler;
+                SdLib.Instance.Synchronize();
+                Assert.True(vDone.WaitOne(TimeSpan.FromSeconds(60)), "SynchronizeCompleted not raised");
+                SdLib.Instance.SynchronizeCompleted -= vHandler;
+            }
+
+            _location = new Location();
+            _location.Name = "My Requests";
+            _location.Type = LocationType.Local;
+            _location.Reference = Path.Combine(_dataFolder, "Requests");
+            Directory.CreateDirectory(_location.Reference);
+            SdLib.Instance.AddLocation(_location);
+            SdLib.Instance.CurrentLocation = _location;
+
+            // Controller.Run makes the auto-complete history; the tests do not run the program.
+            FieldInfo vAutoComplete = typeof(Controller).GetField("_autoComplete", Private);
+            if (vAutoComplete.GetValue(Controller.Instance) == null)
+                vAutoComplete.SetValue(Controller.Instance, new AutoComplete());
+        }
+
+        public void Dispose()
+        {
+            SdLib.Instance.DeleteLocation(_location);
+            SdLib.Instance.StopMessageThread();
+            SdLib.Instance.StopTempMessageThread();
+            SdLib.Instance.Logout();
+        }
+
+        private static T Get<T>(RequestForm aForm, string aName) where T : class
+        {
+            return typeof(RequestForm).GetField(aName, Private).GetValue(aForm) as T;
+        }
+
+        private static void Click(RequestForm aForm, string aHandler)
+        {
+            typeof(RequestForm).GetMethod(aHandler, Private).Invoke(aForm, new object[] { aForm, EventArgs.Empty });
+        }
+
+        private static RequestForm ShowForm(Request aRequest)
+        {
+            RequestForm vForm = new RequestForm(aRequest);
+            vForm.Show();
+            Application.DoEvents();
+            return vForm;
+        }
+
+        private Folder DraftFolder()
+        {
+            foreach (Folder vFolder in _location.RootFolder.Folders)
+                if (vFolder.Type == FolderType.FileDraft)
+                    return vFolder;
+            throw new InvalidOperationException("no draft folder");
+        }
+
+        /// <summary>
+        /// An identity verification item with its id number field filled, as FieldsForm fills it.
+        /// </summary>
+        private static Item IdentityItem(string aIdNumber)
+        {
+            ItemType vType = SdLib.Instance.GetItemTypes().Find(t => t.Code == "IDV");
+            Item vItem = Item.Create(vType);
+            InputGroup vGroup = vItem.InputGroupList[0];
+            ItemInputLine vLine = vItem.AddGroup(vGroup).AddLine();
+            vLine.AddAttribute(vGroup.InputAttributeList.Find(a => a.Code == "IDNO")).Value = aIdNumber;
+            return vItem;
+        }
+
+        [Fact]
+        public void FilledRequestIsSavedAndReopensWithItsValues()
+        {
+            Folder vDrafts = DraftFolder();
+            Request vRequest = SdLib.Instance.CreateRequest(_location);
+            vRequest.SaveFolder = vDrafts;
+            vRequest.AddItem(IdentityItem("8503125009087"));
+
+            RequestForm vForm = ShowForm(vRequest);
+            Get<TextBox>(vForm, "edtSurname").Text = "Mokoena";
+            Get<TextBox>(vForm, "edtFirstName").Text = "Thabo";
+            Get<TextBox>(vForm, "edtIdNumber").Text = "8503125009087";
+            Get<TextBox>(vForm, "edtPersonCell").Text = "0821234567";
+            Assert.True(vForm.RequestDirty);
+            Click(vForm, "btnSave_Click");
+            Assert.False(vForm.RequestDirty);
+            vForm.Close();
+
+            // Reopened from its file, as a .kso given on the command line is.
+            string[] vFiles = Directory.GetFiles(Path.Combine(_location.Reference, vDrafts.Name), "*.kso");
+            Assert.Single(vFiles);
+            Request vSaved = SdLib.Instance.OpenFileRequest(vFiles[0]);
+            Assert.Equal("Mokoena", vSaved.Surname);
+            // The date of birth comes from the id number.
+            Assert.Equal(new DateTime(1985, 3, 12), vSaved.DateOfBirth);
+
+            RequestForm vReopened = ShowForm(vSaved);
+            try
+            {
+                Assert.Equal("Thabo", Get<TextBox>(vReopened, "edtFirstName").Text);
+                Assert.Equal("8503125009087", Get<TextBox>(vReopened, "edtIdNumber").Text);
+                Assert.Equal("0821234567", Get<TextBox>(vReopened, "edtPersonCell").Text);
+                Assert.False(vReopened.RequestDirty);
+
+                ObjectListView vItems = Get<ObjectListView>(vReopened, "lvItems");
+                Assert.Single(vItems.Items);
+                Assert.Equal("Identity verification", vItems.Items[0].Text);
+                Assert.Contains("8503125009087", vItems.Items[0].SubItems[3].Text);
+            }
+            finally
+            {
+                vReopened.Close();
+            }
+        }
+
+        [Fact]
+        public void RequestLockedBySomeoneElseOpensReadOnly()
+        {
+            Request vRequest = SdLib.Instance.CreateRequest(_location);
+            vRequest.SaveFolder = DraftFolder();
+            vRequest.Locked = true;
+
+            RequestForm vForm = ShowForm(vRequest);
+            try
+            {
+                Assert.False(Get<ToolStripButton>(vForm, "btnSave").Enabled);
+                Assert.False(Get<ToolStripButton>(vForm, "btnSendAndClose").Enabled);
+                Assert.True(Get<TextBox>(vForm, "edtSurname").ReadOnly);
+                Assert.Equal("Locked", Get<SmartAssist>(vForm, "smartAssist").HeaderText);
+            }
+            finally
+            {
+                vForm.Close();
+            }
+        }
+    }
+}
