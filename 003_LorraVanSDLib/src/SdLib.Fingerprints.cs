@@ -261,7 +261,7 @@ namespace LorraVan.SDLib
       /// </summary>
       public bool HasAfisToken()
       {
-         if (_currentUser == null)
+         if (!_loggedIn)
             return false;
          return _currentUser.AfisToken != null || GetAfisUserToken() != null;
       }
@@ -274,7 +274,7 @@ namespace LorraVan.SDLib
       public byte[] GetAfisUserToken()
       {
          byte[] vLocal = _offlineUser == null ? null : _offlineUser.InternalUser.AfisToken;
-         if (vLocal != null && _currentUser != null && _currentUser.InternalUser.AfisToken == vLocal)
+         if (vLocal != null && _loggedIn && _currentUser.InternalUser.AfisToken == vLocal)
             return null;
          return vLocal;
       }
@@ -323,7 +323,7 @@ namespace LorraVan.SDLib
       /// </summary>
       public void ValidateUserProfile(byte[] aProfile)
       {
-         if (_currentUser == null)
+         if (!_loggedIn)
             throw new Exception("Not Logged In");
          if (string.IsNullOrEmpty(_currentUser.AfisUserId))
             throw new Exception("User does not have a AFIS UserId.");
@@ -340,7 +340,7 @@ namespace LorraVan.SDLib
       /// </summary>
       public void ClearAfisUserProfile()
       {
-         if (_currentUser != null)
+         if (_loggedIn)
             _currentUser.InternalUser.AfisToken = null;
          if (_offlineUser != null)
             SetAfisUserToken(null);

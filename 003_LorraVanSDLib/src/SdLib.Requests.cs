@@ -38,7 +38,7 @@ namespace LorraVan.SDLib
          vBusinessRequest.AgentClient = -1;
          vBusinessRequest.AgentKey = -1;
 
-         if (_currentUser != null)
+         if (_loggedIn)
          {
             vBusinessRequest.ClientKey = _currentUser.ClientKey;
             vBusinessRequest.ClientName = _currentUser.ClientName;
@@ -367,7 +367,7 @@ namespace LorraVan.SDLib
       /// </summary>
       public bool ValidateRequestForGroupUse(Request aRequest)
       {
-         if (_currentUser == null || !_currentUser.ForceGroupUser)
+         if (!_loggedIn || !_currentUser.ForceGroupUser)
             return true;
          if (aRequest.GroupKey > 0)
             return true;

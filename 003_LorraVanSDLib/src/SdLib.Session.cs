@@ -17,9 +17,11 @@ namespace LorraVan.SDLib
       private static readonly object _instanceLock = new object();
 
       /// <summary>
-      /// The logged-on user, online or offline. Null while nobody is logged in.
+      /// The logged-on user, online or offline. While nobody is logged in, a user without any
+      /// rights, so that the program may ask it what it may do at any time.
       /// </summary>
-      private ePcvUser _currentUser = null;
+      private ePcvUser _currentUser = new ePcvUser(new LorraVan.Business.ePcvUser());
+      private bool _loggedIn = false;
       /// <summary>
       /// The logon of an online session, handed to every server call. Null after an offline login.
       /// </summary>
@@ -229,6 +231,7 @@ namespace LorraVan.SDLib
 
             _user = vLogon;
             _currentUser = new ePcvUser(vUser);
+            _loggedIn = true;
             _offlineUser = new ePcvUser(vCached);
          }
          else
@@ -237,6 +240,7 @@ namespace LorraVan.SDLib
 
             _user = null;
             _currentUser = new ePcvUser(vCached);
+            _loggedIn = true;
             _offlineUser = _currentUser;
          }
          _unsentFingerPrintCount = 0;
@@ -245,7 +249,8 @@ namespace LorraVan.SDLib
 
       public void Logout()
       {
-         _currentUser = null;
+         _currentUser = new ePcvUser(new LorraVan.Business.ePcvUser());
+         _loggedIn = false;
          _offlineUser = null;
          _user = null;
       }
@@ -280,7 +285,7 @@ namespace LorraVan.SDLib
 
       public bool LoggedIn
       {
-         get { return _currentUser != null; }
+         get { return _loggedIn; }
       }
 
       /// <summary>
