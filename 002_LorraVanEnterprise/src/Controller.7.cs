@@ -136,8 +136,9 @@ namespace LorraVan.Enterprise
         /// <summary>
         /// The start-up steps between the splash and the main window: data folder, upgrades of an
         /// existing options file, options (defaults on a first start), auto-complete history, the
-        /// library, web URL and proxy, locations (the default one on a first start) and the
-        /// connection check. False when an upgrade failed and the program must not start.
+        /// library, log files older than the options keep, web URL and proxy, locations (the
+        /// default one on a first start) and the connection check. False when an upgrade failed
+        /// and the program must not start.
         /// </summary>
         internal bool InitializeController()
         {
@@ -167,6 +168,15 @@ namespace LorraVan.Enterprise
             _autoComplete.Enabled = _options.EditorSettings.AutoComplete;
 
             InitializeSDLib();
+            string vLogFolder = Path.Combine(_dataPath, "Logs");
+            if (Directory.Exists(vLogFolder))
+            {
+                foreach (string vLogFile in Directory.GetFiles(vLogFolder, "*.log"))
+                {
+                    if (File.GetLastWriteTime(vLogFile) < DateTime.Now.AddDays(-_options.EditorSettings.LogsDaysExpiry))
+                        File.Delete(vLogFile);
+                }
+            }
             UpdateEnvironment(_options);
 
             LoadLocations();
@@ -972,7 +982,7 @@ namespace LorraVan.Enterprise
                     do
                     {
                         FingerRequest vFingerRequest = SdLib.Instance.CreateFingerRequest(SdLib.Instance.CurrentLocation);
-                        vResult = SdLib.Instance.AcquireFingerPrint(vFingerRequest, vOnlineLogin, aFolder, new Weltadex.PCV.Business.AFIS.ASWrapper.FingerCaptureDevice());
+                        vResult = SdLib.Instance.AcquireFingerPrint(vFingerRequest, vOnlineLogin, aFolder ?? SdLib.Instance.CurrentLocation.RootFolder.Folders.Fingerprints, new Weltadex.PCV.Business.AFIS.ASWrapper.FingerCaptureDevice());
                         vCaptured = vCaptured || vResult;
                     }
                     while (aContinuous && vResult);

@@ -32,6 +32,9 @@ namespace LorraVan.SDLib
 
         Error = 5,
 
-        Completed = Transmitted
+        /// <summary>
+        /// The capture is complete; the print can be submitted for hosting.
+        /// </summary>
+        Completed = 6
     }
 }

@@ -21,6 +21,10 @@ namespace LorraVan.SDLib
 
         public string Code { get { return _itemType.Code; } }
         public string Name { get { return _itemType.Name; } }
+        /// <summary>
+        /// The category the item-type list groups by (column aspect "CategoryName").
+        /// </summary>
+        public string CategoryName { get { return _itemType.CategoryName; } }
         public Int32 CountryKey { get { return _itemType.CountryKey; } }
         public string CountryName { get { return _itemType.CountryName; } }
         public bool CountryDefault { get { return _itemType.CountryDefault; } }

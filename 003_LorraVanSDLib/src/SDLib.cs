@@ -595,6 +595,7 @@ namespace LorraVan.SDLib
       /// </summary>
       public void StartMessageThread()
       {
+         if (_fileMessageQueueThread != null && _fileMessageQueueThread.IsAlive) return;
          // Create the new thread to operate on the message queue to add/change/delete requests and folders in the LorraVan
          _fileMessageQueueThread = new Thread(new ParameterizedThreadStart(this.StartMessageThread));
          _fileMessageQueueThread.Name = "LorraVanMessageThread";
@@ -705,6 +706,7 @@ namespace LorraVan.SDLib
 
       public void StartTempMessageThread()
       {
+         if (_tempFileMessageQueueThread != null && _tempFileMessageQueueThread.IsAlive) return;
          // Create the new thread to operate on the message queue to add/change/delete requests and folders in the LorraVan
          _tempFileMessageQueueThread = new Thread(new ParameterizedThreadStart(this.StartTempMessageThread));
          _tempFileMessageQueueThread.Name = "LorraVanTempMessageThread";

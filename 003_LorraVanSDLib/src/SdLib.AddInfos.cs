@@ -33,6 +33,7 @@ namespace LorraVan.SDLib
       {
          bool vOnline = LoggedIn && Mode == OnlineMode.Online && _user != null;
          UserLogon vLogon = _user;
+         SynchronizationContext vContext = SynchronizationContext.Current;
          ThreadPool.QueueUserWorkItem(delegate(object aUnused)
          {
             GetAddInfosAsyncEventArgs vArgs = new GetAddInfosAsyncEventArgs();
@@ -59,7 +60,9 @@ namespace LorraVan.SDLib
             }
 
             GetAddInfosAsyncCompletedDelegate vHandler = GetAddInfosAsyncCompleted;
-            if (vHandler != null)
+            if (vHandler != null && vContext != null)
+               vContext.Post(delegate(object aIgnored) { vHandler(vArgs); }, null);
+            else if (vHandler != null)
                vHandler(vArgs);
          });
       }
@@ -251,6 +254,7 @@ namespace LorraVan.SDLib
       {
          bool vOnline = LoggedIn && Mode == OnlineMode.Online && _user != null;
          UserLogon vLogon = _user;
+         SynchronizationContext vContext = SynchronizationContext.Current;
          ThreadPool.QueueUserWorkItem(delegate(object aUnused)
          {
             SetNotificationStatusEventArgs vArgs = new SetNotificationStatusEventArgs();
@@ -273,7 +277,9 @@ namespace LorraVan.SDLib
             }
 
             PutNotificationCompleteDelegate vHandler = PutNotificationCompleted;
-            if (vHandler != null)
+            if (vHandler != null && vContext != null)
+               vContext.Post(delegate(object aIgnored) { vHandler(vArgs); }, null);
+            else if (vHandler != null)
                vHandler(vArgs);
          });
       }

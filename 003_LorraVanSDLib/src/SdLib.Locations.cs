@@ -111,7 +111,6 @@ namespace LorraVan.SDLib
          if (aLocation == _currentLocation)
          {
             SetupFileSystemWatcher(aLocation);
-            SetupFingerprintWatcher(aLocation);
          }
 
          if (_fileMessageQueueThread == null || !_fileMessageQueueThread.IsAlive)
@@ -144,34 +143,6 @@ namespace LorraVan.SDLib
          {
             RefreshFolder(vFolder);
             RefreshFolders(vFolder);
-         }
-      }
-
-      /// <summary>
-      /// The fingerprint watcher reports the .ksf files of the location's fingerprint folder.
-      /// </summary>
-      private void SetupFingerprintWatcher(Location aLocation)
-      {
-         _fingerprintFileWatcher.EnableRaisingEvents = false;
-
-         _fingerprintFileWatcher.Changed -= _fingerprintFileWatcher_Changed;
-         _fingerprintFileWatcher.Created -= _fingerprintFileWatcher_Created;
-         _fingerprintFileWatcher.Deleted -= _fingerprintFileWatcher_Deleted;
-         _fingerprintFileWatcher.Renamed -= _fingerprintFileWatcher_Renamed;
-
-         _fingerprintFileWatcher.NotifyFilter = (NotifyFilters.FileName | NotifyFilters.LastWrite | NotifyFilters.CreationTime);
-         _fingerprintFileWatcher.Filter = "*.ksf";
-         _fingerprintFileWatcher.IncludeSubdirectories = false;
-
-         _fingerprintFileWatcher.Changed += _fingerprintFileWatcher_Changed;
-         _fingerprintFileWatcher.Created += _fingerprintFileWatcher_Created;
-         _fingerprintFileWatcher.Deleted += _fingerprintFileWatcher_Deleted;
-         _fingerprintFileWatcher.Renamed += _fingerprintFileWatcher_Renamed;
-
-         if (aLocation.Valid && aLocation.RootFolder.Folders.Fingerprints != null)
-         {
-            _fingerprintFileWatcher.Path = BuildFolderPath(aLocation.RootFolder.Folders.Fingerprints);
-            _fingerprintFileWatcher.EnableRaisingEvents = true;
          }
       }
 

@@ -189,8 +189,9 @@ namespace LorraVan.SDLib
       }
 
       /// <summary>
-      /// The state for a server call, or null after aDelegate was called at once with the reason
-      /// the call cannot be made (not logged in online).
+      /// The state for a server call, or null after aDelegate was given the reason the call cannot
+      /// be made (not logged in online): posted to the caller's synchronization context when it has
+      /// one, as every other completion, so a caller never gets it inside its own call.
       /// </summary>
       private AsyncUserState OnlineState(object aUserState, AsyncCompletedDelegate aDelegate)
       {
@@ -211,7 +212,11 @@ namespace LorraVan.SDLib
          vArgs.Error = vError;
          vArgs.Offline = true;
          vArgs.UserState = vState;
-         aDelegate(vArgs);
+         System.Threading.SynchronizationContext vContext = System.Threading.SynchronizationContext.Current;
+         if (vContext != null)
+            vContext.Post(delegate(object aUnused) { aDelegate(vArgs); }, null);
+         else
+            aDelegate(vArgs);
          return null;
       }
 

@@ -213,13 +213,14 @@ namespace LorraVan.SDLib
       }
 
       /// <summary>
-      /// Sets the agent by its keys; the name is looked up at the service when online.
+      /// Sets the agent by its keys; the name is the logged-on user's for the user's own agent,
+      /// otherwise it is looked up at the service when online.
       /// </summary>
       public void SetAgent(Request aRequest, int aAgentClientKey, int aAgentKey)
       {
          aRequest.InternalRequest.AgentClient = aAgentClientKey;
          aRequest.InternalRequest.AgentKey = aAgentKey;
-         aRequest.InternalRequest.AgentName = null;
+         aRequest.InternalRequest.AgentName = (_currentUser != null && aAgentKey == _currentUser.AgentKey) ? _currentUser.AgentName : null;
          if (Mode == OnlineMode.Online && _user != null)
          {
             foreach (LorraVan.Business.Agent vAgent in new MasterDataMethods().GetAgents(_user))
@@ -234,12 +235,13 @@ namespace LorraVan.SDLib
       }
 
       /// <summary>
-      /// Sets the branch (client) of the request; name and order-number/reason rules of the
-      /// branch are taken from the service when online.
+      /// Sets the branch (client) of the request; the name is the logged-on user's for the user's
+      /// own branch, and name and order-number/reason rules are taken from the service when online.
       /// </summary>
       public void SetBranch(Request aRequest, int aClientKey)
       {
          aRequest.InternalRequest.ClientKey = aClientKey;
+         aRequest.InternalRequest.ClientName = (_currentUser != null && aClientKey == _currentUser.ClientKey) ? _currentUser.ClientName : null;
          if (Mode == OnlineMode.Online && _user != null)
          {
             foreach (Client vClient in new MasterDataMethods().GetBranches(_user))

@@ -36,7 +36,6 @@ namespace LorraVan.SDLib
 
       private FileSystemWatcher _fileSystemWatcher = new FileSystemWatcher();
       private FileSystemWatcher _tempFileWatcher = new FileSystemWatcher();
-      private FileSystemWatcher _fingerprintFileWatcher = new FileSystemWatcher();
 
       private Thread _fileMessageQueueThread = null;
       private Thread _tempFileMessageQueueThread = null;

@@ -294,12 +294,12 @@ namespace LorraVan.SDLib
       }
 
       /// <summary>
-      /// Marks a fingerprint file Submitted (when it was Ready or failed); with aSendNow it is
+      /// Marks a fingerprint file Submitted (when it was Ready, captured or failed); with aSendNow it is
       /// queued for the transmit thread.
       /// </summary>
       public void SubmitFingerPrint(FingerRequest aFingerRequest, bool aSendNow)
       {
-         if (aFingerRequest.Status == AfisRequestStatus.Ready || aFingerRequest.Status == AfisRequestStatus.Error)
+         if (aFingerRequest.Status == AfisRequestStatus.Ready || aFingerRequest.Status == AfisRequestStatus.Completed || aFingerRequest.Status == AfisRequestStatus.Error)
             new AfisRequestMethods().SetSubmitted(aFingerRequest._afisRequest);
 
          if (aSendNow)

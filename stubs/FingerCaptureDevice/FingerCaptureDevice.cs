@@ -1,7 +1,9 @@
 // Stand-in for the fingerprint scanner (the capture device behind
 // Weltadex.PCV.Business.AFIS.ASWrapper.FingerCaptureDevice) that LorraVan Enterprise captures prints with.
 // The real scanner and its driver cannot be had; this one is always connected, reports a driver version and
-// yields a generated fingerprint-like image (PNG) for every capture. It is compiled into LorraVan.SDLib.
+// yields a generated fingerprint-like image (PNG) for every capture. In the running program (called on the
+// thread of its open forms) it first asks the operator to place a finger, and Cancel gives no print, as the real
+// scanner's capture window does; that is how a continuous capture ends. It is compiled into LorraVan.SDLib.
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -35,9 +37,15 @@ namespace Weltadex.PCV.Business.AFIS.ASWrapper
 
       /// <summary>
       /// Takes one print and returns it as PNG image bytes; each capture gives a different print.
+      /// Null when the operator cancels the capture.
       /// </summary>
       public byte[] Capture()
       {
+         if (System.Windows.Forms.Application.OpenForms.Count > 0 && !System.Windows.Forms.Application.OpenForms[0].InvokeRequired
+             && System.Windows.Forms.MessageBox.Show("Place a finger on the scanner and press OK to take the print.\r\nCancel stops capturing.",
+                "Fingerprint scanner", System.Windows.Forms.MessageBoxButtons.OKCancel) != System.Windows.Forms.DialogResult.OK)
+            return null;
+
          int vSeed;
          lock (_random)
             vSeed = _random.Next();

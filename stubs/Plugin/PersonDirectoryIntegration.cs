@@ -88,6 +88,8 @@ namespace LorraVan.PersonDirectory
         /// </summary>
         public void Login(IToken aToken)
         {
+            // A new login of the host (another user after a logout) replaces the user.
+            _userName = null;
             CheckToken(aToken);
             _userName = aToken.UserName;
         }

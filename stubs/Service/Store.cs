@@ -331,7 +331,14 @@ namespace LorraVan.StandInService
                     int i = _data.Agents.FindIndex(a => a.Key == aAgent.Key);
                     if (i < 0 || !clients.Contains(_data.Agents[i].ClientKey))
                         throw FaultCodes.Fault(FaultCodes.NotFound, "Unknown agent " + aAgent.Key + ".");
-                    _data.Agents[i] = aAgent;
+                    // The client sends the key, the branch and the fields it edits; the rest stays.
+                    Agent stored = _data.Agents[i];
+                    stored.IsActive = aAgent.IsActive;
+                    stored.IsAdministrator = aAgent.IsAdministrator;
+                    stored.BlockLoginOffline = aAgent.BlockLoginOffline;
+                    stored.MobileNumber = aAgent.MobileNumber;
+                    stored.CanSMS = aAgent.CanSMS;
+                    aAgent = stored;
                 }
                 foreach (StoredUser u in _data.Users.Where(u => u.Profile.AgentKey == aAgent.Key))
                 {
@@ -597,6 +604,8 @@ namespace LorraVan.StandInService
         {
             lock (_lock)
             {
+                if (aRequestKey == 0)
+                    return GetClientProperties(Check(aLogon), aClientKey);
                 StoredRequest r = FindRequest(Check(aLogon), aClientKey, aRequestKey);
                 Request q = r.Request;
                 XElement props = new XElement("Report", ReportHead(r),
@@ -613,6 +622,25 @@ namespace LorraVan.StandInService
                     ReportDocuments(r));
                 return new XDocument(props).ToString();
             }
+        }
+
+        /// <summary>Request key 0 asks for the properties of the client (branch) itself.</summary>
+        private string GetClientProperties(StoredUser aUser, int aClientKey)
+        {
+            Client c = _data.Branches.FirstOrDefault(x => x.Key == aClientKey);
+            if (c == null || !VisibleClients(aUser).Contains(c.Key))
+                throw FaultCodes.Fault(FaultCodes.NotFound, "Client " + aClientKey + " not found.");
+            Client parent = _data.Branches.FirstOrDefault(x => x.Key == c.AgentParentKey);
+            XElement props = new XElement("Report",
+                new XElement("Head", new XElement("ClientKey", c.Key), new XElement("ClientName", c.Name)),
+                new XElement("Properties",
+                    new XElement("Parent", parent == null ? "" : parent.Name),
+                    new XElement("CanCapture", c.CanCapture),
+                    new XElement("RequireOrderNumber", c.RequireOrderNumber),
+                    new XElement("RequireReason", c.RequireReason),
+                    new XElement("PrepaidPoolClientKey", c.PrepaidPoolClientKey),
+                    new XElement("Requests", _data.Requests.Count(x => x.Request.ClientKey == c.Key))));
+            return new XDocument(props).ToString();
         }
 
         /// <summary>The PDF is produced and mailed later by the service; here the mail is written to the outbox.</summary>
@@ -860,7 +888,7 @@ namespace LorraVan.StandInService
                 FingerPrintHostIdNumber = v("Identifier"),
                 FingerPrintHostName = v("FirstNames"),
                 FingerPrintHostSurname = v("Surname"),
-                FingerPrintHostStaticInfo = v("FingerprintsTakenAt"),
+                FingerPrintHostStaticInfo = xml,
                 Indemnity = v("Indemnity"),
                 FingerprintHostFile = xml
             });

@@ -149,6 +149,27 @@ namespace LorraVan.Tests
         }
 
         [Fact]
+        public void StartDeletesLogFilesOlderThanTheOptionsKeep()
+        {
+            Options vOptions = new Options();
+            vOptions.EditorSettings.LogsDaysExpiry = 7;
+            WriteOptions(vOptions);
+            string vLogFolder = Path.Combine(DataPath, "Logs");
+            Directory.CreateDirectory(vLogFolder);
+            string vOld = Path.Combine(vLogFolder, "lorravan_old.log");
+            string vRecent = Path.Combine(vLogFolder, "lorravan_recent.log");
+            File.WriteAllText(vOld, "old");
+            File.SetLastWriteTime(vOld, DateTime.Now.AddDays(-8));
+            File.WriteAllText(vRecent, "recent");
+            File.SetLastWriteTime(vRecent, DateTime.Now.AddDays(-6));
+
+            Start();
+
+            Assert.False(File.Exists(vOld));
+            Assert.True(File.Exists(vRecent));
+        }
+
+        [Fact]
         public void LoginAndLogoutAgainstTheService()
         {
             WriteOptions(ServiceOptions(_service.Port));

@@ -560,7 +560,7 @@ namespace LorraVan.Enterprise.Forms
                             if (vFieldItem._control is TextBox)
                             {
                                 (vFieldItem._control as TextBox).ReadOnly = true;
-                                (vFieldItem._control as TextBox).Text = null;
+                                (vFieldItem._control as TextBox).Text = "";
                             }
                             else
                                 vFieldItem._control.Enabled = false;

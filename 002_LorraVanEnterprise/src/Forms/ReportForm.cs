@@ -187,8 +187,8 @@ namespace LorraVan.Enterprise.Forms
         }
 
         /// <summary>
-        /// Navigating to about:blank first makes sure a Document exists before it is written to.
-        /// The real content is then assigned through DocumentText.
+        /// Navigating to about:blank first gives a Document to write to; a browser without an
+        /// engine (Mono) has none. The real content is then assigned through DocumentText.
         /// </summary>
         public void BrowseHtml(string aContent, bool aShowForm)
         {
@@ -197,7 +197,7 @@ namespace LorraVan.Enterprise.Forms
 
             //Set the content
             HtmlDocument doc = webBrowser.Document; 
-            doc.Write(String.Empty);
+            if (doc != null) doc.Write(String.Empty);
             webBrowser.DocumentText = aContent;
 
             //Show the form if requested

@@ -14,6 +14,7 @@ namespace LorraVan.Business
         public string Code { get; set; }
         public string Name { get; set; }
         public int CategoryKey { get; set; }
+        public string CategoryName { get; set; }
         public int TypeKey { get; set; }
         public int CopyAskType { get; set; }
         public double Price { get; set; }

@@ -41,7 +41,7 @@ namespace LorraVan.Business
             aRequest.FingerVerified = vHasToken;
             aRequest.DateCaptured = DateTime.Now;
             aRequest.Version = 1;
-            aRequest.Status = LorraVan.SDLib.AfisRequestStatus.Ready;
+            aRequest.Status = LorraVan.SDLib.AfisRequestStatus.Completed;
             if (string.IsNullOrEmpty(aRequest.FileIdentifier))
                 aRequest.FileIdentifier = Guid.NewGuid().ToString();
 

@@ -1,0 +1,73 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using LorraVan.Enterprise.Forms;
+using LorraVan.SDLib;
+using Xunit;
+
+namespace LorraVan.Tests
+{
+    /// <summary>
+    /// Request folders as the folder list uses them (the list starts SdLib's message threads again),
+    /// and the indemnity view.
+    /// </summary>
+    [Collection("Service")]
+    public class RequestFolderWalkTests : IDisposable
+    {
+        private readonly string _dataFolder;
+        private readonly Location _location;
+
+        public RequestFolderWalkTests(ServiceFixture aService)
+        {
+            _dataFolder = Path.Combine(Path.GetTempPath(), "lv-w3-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(_dataFolder);
+
+            SdLib.Instance.Logout();
+            SdLib.Instance.DataFolder = _dataFolder;
+            _location = new Location();
+            _location.Name = "Requests";
+            _location.Type = LocationType.File;
+            _location.Reference = Path.Combine(_dataFolder, "Requests");
+            Directory.CreateDirectory(_location.Reference);
+            SdLib.Instance.AddLocation(_location);
+            SdLib.Instance.CurrentLocation = _location;
+        }
+
+        public void Dispose()
+        {
+            SdLib.Instance.DeleteLocation(_location);
+            SdLib.Instance.StopMessageThread();
+            SdLib.Instance.StopTempMessageThread();
+        }
+
+        [Fact]
+        public void StartingTheMessageThreadAgainLeavesNoWorkerAfterStop()
+        {
+            // FolderRequestForm_Load starts the threads although SdLib already runs them; a second
+            // worker would be left running (a foreground thread) after the program stops them.
+            SdLib.Instance.StartMessageThread();
+            SdLib.Instance.StartTempMessageThread();
+            SdLib.Instance.StopMessageThread();
+            SdLib.Instance.StopTempMessageThread();
+
+            Folder vDrafts = _location.RootFolder.Folders.First(f => f.Type == FolderType.Draft);
+            Request vRequest = SdLib.Instance.CreateRequest(_location);
+            vRequest.Surname = "Naidoo";
+            SdLib.Instance.SaveRequest(vRequest, null);
+            Thread.Sleep(2000);
+
+            Assert.Empty(SdLib.Instance.GetRequests(vDrafts));
+        }
+
+        [Fact]
+        public void IndemnityHtmlIsHandedToABrowserWithoutDocument()
+        {
+            // Under Mono the browser has no engine, so it has no Document to write to.
+            using (ReportForm vForm = new ReportForm(ReportFormat.Xml))
+            {
+                vForm.BrowseHtml("<html><body>Indemnity</body></html>", false);
+            }
+        }
+    }
+}
