@@ -49,10 +49,14 @@ namespace LorraVan.Tests
             SdLib.Instance.AddLocation(_location);
             SdLib.Instance.CurrentLocation = _location;
 
-            // Controller.Run makes the auto-complete history; the tests do not run the program.
+            // Controller.Run makes the auto-complete history and the options; the tests do not run the program.
             FieldInfo vAutoComplete = typeof(Controller).GetField("_autoComplete", Private);
             if (vAutoComplete.GetValue(Controller.Instance) == null)
                 vAutoComplete.SetValue(Controller.Instance, new AutoComplete());
+            if (Controller.Instance.Options == null)
+                Controller.Instance.Options = new Options();
+            // The library login above is DoLogin's; the Controller marks it as DoLogin does.
+            Controller.Instance.OnLoggedIn();
         }
 
         public void Dispose()
@@ -60,7 +64,7 @@ namespace LorraVan.Tests
             SdLib.Instance.DeleteLocation(_location);
             SdLib.Instance.StopMessageThread();
             SdLib.Instance.StopTempMessageThread();
-            SdLib.Instance.Logout();
+            Controller.Instance.Logout();
         }
 
         private static T Get<T>(RequestForm aForm, string aName) where T : class
@@ -81,12 +85,12 @@ namespace LorraVan.Tests
             return vForm;
         }
 
-        private Folder DraftFolder()
+        private Folder FolderOf(FolderType aType)
         {
             foreach (Folder vFolder in _location.RootFolder.Folders)
-                if (vFolder.Type == FolderType.FileDraft)
+                if (vFolder.Type == aType)
                     return vFolder;
-            throw new InvalidOperationException("no draft folder");
+            throw new InvalidOperationException("no " + aType + " folder");
         }
 
         /// <summary>
@@ -105,7 +109,7 @@ namespace LorraVan.Tests
         [Fact]
         public void FilledRequestIsSavedAndReopensWithItsValues()
         {
-            Folder vDrafts = DraftFolder();
+            Folder vDrafts = FolderOf(FolderType.Draft);
             Request vRequest = SdLib.Instance.CreateRequest(_location);
             vRequest.SaveFolder = vDrafts;
             vRequest.AddItem(IdentityItem("8503125009087"));
@@ -140,6 +144,16 @@ namespace LorraVan.Tests
                 Assert.Single(vItems.Items);
                 Assert.Equal("Identity verification", vItems.Items[0].Text);
                 Assert.Contains("8503125009087", vItems.Items[0].SubItems[3].Text);
+
+                // Submitted from the form: it leaves Drafts for the Outbox.
+                Assert.True(Get<ToolStripButton>(vReopened, "btnSendAndClose").Enabled);
+                Click(vReopened, "btnSendAndClose_Click");
+                Assert.False(vReopened.RequestDirty);
+                Assert.Empty(Directory.GetFiles(Path.Combine(_location.Reference, vDrafts.Name), "*.kso"));
+                Request vSubmitted = SdLib.Instance.OpenFileRequest(Assert.Single(Directory.GetFiles(
+                    Path.Combine(_location.Reference, FolderOf(FolderType.Outbox).Name), "*.kso")));
+                Assert.Equal(TransmitStatus.Submitted, vSubmitted.TransmitStatus);
+                Assert.Equal("Thabo", vSubmitted.FirstNames);
             }
             finally
             {
@@ -151,7 +165,7 @@ namespace LorraVan.Tests
         public void RequestLockedBySomeoneElseOpensReadOnly()
         {
             Request vRequest = SdLib.Instance.CreateRequest(_location);
-            vRequest.SaveFolder = DraftFolder();
+            vRequest.SaveFolder = FolderOf(FolderType.Draft);
             vRequest.Locked = true;
 
             RequestForm vForm = ShowForm(vRequest);

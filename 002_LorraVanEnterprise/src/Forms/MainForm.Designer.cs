@@ -46,6 +46,7 @@ namespace LorraVan.Enterprise.Forms
             this.mnuitmItemTypeGroups = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuitmAgentDetails = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuitmMaintainAgents = new System.Windows.Forms.ToolStripMenuItem();
+            this.itmResetPassword = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripSeparator();
             this.mnuitmUserDetail = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuitmEnvProperties = new System.Windows.Forms.ToolStripMenuItem();
@@ -321,6 +322,7 @@ namespace LorraVan.Enterprise.Forms
             this.mnuitmItemTypeGroups,
             this.mnuitmAgentDetails,
             this.mnuitmMaintainAgents,
+            this.itmResetPassword,
             this.toolStripMenuItem4,
             this.mnuitmUserDetail,
             this.mnuitmEnvProperties});
@@ -373,6 +375,13 @@ namespace LorraVan.Enterprise.Forms
             this.mnuitmMaintainAgents.Size = new System.Drawing.Size(198, 22);
             this.mnuitmMaintainAgents.Text = "Maintain Agents";
             this.mnuitmMaintainAgents.Click += new System.EventHandler(this.itmMaintainAgents_Click);
+            // 
+            // itmResetPassword
+            // 
+            this.itmResetPassword.Name = "itmResetPassword";
+            this.itmResetPassword.Size = new System.Drawing.Size(198, 22);
+            this.itmResetPassword.Text = "Reset Agent Password";
+            this.itmResetPassword.Click += new System.EventHandler(this.itmResetPassword_Click);
             // 
             // toolStripMenuItem4
             // 
@@ -1202,6 +1211,7 @@ namespace LorraVan.Enterprise.Forms
         private System.Windows.Forms.ToolStripSeparator itmConfigureSeparator;
         private System.Windows.Forms.ToolStripMenuItem itmConfigurePlugin;
         private System.Windows.Forms.ToolStripMenuItem mnuitmMaintainAgents;
+        private System.Windows.Forms.ToolStripMenuItem itmResetPassword;
         private System.Windows.Forms.ToolStripMenuItem mnuitmAgentDetails;
         private System.Windows.Forms.ToolStripStatusLabel lblSystemNotice;
         private System.Windows.Forms.Timer tmrNotice;

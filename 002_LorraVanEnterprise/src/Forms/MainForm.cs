@@ -366,6 +366,7 @@ namespace LorraVan.Enterprise.Forms
             mnuItmSynchronize.Enabled = isOnlineLoggedIn;
             btnSynchronize.Enabled = isOnlineLoggedIn;
             mnuitmMaintainAgents.Enabled = isOnlineLoggedIn && SdLib.Instance.CurrentUser.CanDo(AgentAccess.MaintainAgents);
+            itmResetPassword.Enabled = mnuitmMaintainAgents.Enabled;
             mnuitmAgentDetails.Enabled = isOnlineLoggedIn;
             mnuItmSendAll.Enabled = isOnlineLoggedIn;
             // The Send All button also requires the Submit permission, but the matching menu item
@@ -1303,6 +1304,7 @@ namespace LorraVan.Enterprise.Forms
             mnuitmItemTypeGroups.Enabled = btnMaintainItemTypeGroups.Enabled;
             mnuItmViewAgentList.Enabled = Controller.Instance.IsLoggedIn;
             mnuitmMaintainAgents.Enabled = false;
+            itmResetPassword.Enabled = false;
             mnuitmAgentDetails.Enabled = false;
             lblSending.Visible = false;
             pbTransmitFiles.Visible = false;
