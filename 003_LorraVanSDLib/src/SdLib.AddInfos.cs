@@ -31,7 +31,7 @@ namespace LorraVan.SDLib
       /// </summary>
       public void GetAddInfosAsync(object aUserState)
       {
-         bool vOnline = LoggedIn && Mode == OnlineMode.Online && _user != null;
+         bool vOnline = LoggedIn && OnlineSession;
          UserLogon vLogon = _user;
          SynchronizationContext vContext = SynchronizationContext.Current;
          ThreadPool.QueueUserWorkItem(delegate(object aUnused)
@@ -60,10 +60,8 @@ namespace LorraVan.SDLib
             }
 
             GetAddInfosAsyncCompletedDelegate vHandler = GetAddInfosAsyncCompleted;
-            if (vHandler != null && vContext != null)
-               vContext.Post(delegate(object aIgnored) { vHandler(vArgs); }, null);
-            else if (vHandler != null)
-               vHandler(vArgs);
+            if (vHandler != null)
+               PostOrCall(vContext, delegate(object aIgnored) { vHandler(vArgs); });
          });
       }
 
@@ -252,7 +250,7 @@ namespace LorraVan.SDLib
       /// </summary>
       public void SetNotificationStatus(Notification aNotification, NotificationStatus aStatus)
       {
-         bool vOnline = LoggedIn && Mode == OnlineMode.Online && _user != null;
+         bool vOnline = LoggedIn && OnlineSession;
          UserLogon vLogon = _user;
          SynchronizationContext vContext = SynchronizationContext.Current;
          ThreadPool.QueueUserWorkItem(delegate(object aUnused)
@@ -277,10 +275,8 @@ namespace LorraVan.SDLib
             }
 
             PutNotificationCompleteDelegate vHandler = PutNotificationCompleted;
-            if (vHandler != null && vContext != null)
-               vContext.Post(delegate(object aIgnored) { vHandler(vArgs); }, null);
-            else if (vHandler != null)
-               vHandler(vArgs);
+            if (vHandler != null)
+               PostOrCall(vContext, delegate(object aIgnored) { vHandler(vArgs); });
          });
       }
 

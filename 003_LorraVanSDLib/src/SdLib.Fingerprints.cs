@@ -290,7 +290,7 @@ namespace LorraVan.SDLib
          if (_offlineCache != null)
          {
             lock (_offlineCache)
-               new UserMethods().SaveOfflineUsers(Path.Combine(DataFolder, "offline.ksd"), _offlineCache);
+               SaveOfflineCache();
          }
       }
 
@@ -362,8 +362,7 @@ namespace LorraVan.SDLib
       /// </summary>
       public bool CanLinkHostedFingerPrint(Request aRequest)
       {
-         return LoggedIn && Mode == OnlineMode.Online && _user != null &&
-            _currentUser.AllowFingerPrintHosting && RequireFingerprint(aRequest);
+         return LoggedIn && OnlineSession && _currentUser.AllowFingerPrintHosting && RequireFingerprint(aRequest);
       }
 
       /// <summary>

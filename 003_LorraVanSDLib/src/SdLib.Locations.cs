@@ -113,10 +113,8 @@ namespace LorraVan.SDLib
             SetupFileSystemWatcher(aLocation);
          }
 
-         if (_fileMessageQueueThread == null || !_fileMessageQueueThread.IsAlive)
-            StartMessageThread();
-         if (_tempFileMessageQueueThread == null || !_tempFileMessageQueueThread.IsAlive)
-            StartTempMessageThread();
+         StartMessageThread();
+         StartTempMessageThread();
 
          if (aRefresh && aLocation.Valid)
             RefreshFolders(aLocation.RootFolder);

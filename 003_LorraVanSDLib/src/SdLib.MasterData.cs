@@ -109,7 +109,7 @@ namespace LorraVan.SDLib
             if (!_synchronizing || _synchronizePending > 0 || _offlineCache.ParameterRefresh)
                return;
             _synchronizing = false;
-            new UserMethods().SaveOfflineUsers(Path.Combine(DataFolder, "offline.ksd"), _offlineCache);
+            SaveOfflineCache();
          }
          OnSynchronizeComplete();
       }
@@ -153,9 +153,7 @@ namespace LorraVan.SDLib
          GetItemTypesAsyncEventArgs vArgs = new GetItemTypesAsyncEventArgs();
          vArgs.Cancelled = e.Cancelled;
          vArgs.Error = e.Error;
-         AsyncUserState vState = e.UserState as AsyncUserState;
-         if (vState != null)
-            vArgs.UserState = vState.Object;
+         vArgs.UserState = CallerState(e);
 
          if (e.Error == null && !e.Cancelled)
          {
@@ -208,7 +206,7 @@ namespace LorraVan.SDLib
          {
             List<LorraVan.Business.MasterData.ItemTypeGroup> vGroups = new MasterDataMethods().GetItemTypeGroups(_user);
             _offlineCache.ItemTypeGroupList = vGroups;
-            new UserMethods().SaveOfflineUsers(Path.Combine(DataFolder, "offline.ksd"), _offlineCache);
+            SaveOfflineCache();
          }
          return GetItemTypeGroupList();
       }
@@ -242,7 +240,7 @@ namespace LorraVan.SDLib
 
          new MasterDataMethods().SaveItemTypeGroups(_user, vGroups);
          _offlineCache.ItemTypeGroupList = vGroups;
-         new UserMethods().SaveOfflineUsers(Path.Combine(DataFolder, "offline.ksd"), _offlineCache);
+         SaveOfflineCache();
       }
       #endregion
 
@@ -301,7 +299,7 @@ namespace LorraVan.SDLib
       public void SetUserSeachRowCount(int aRowCount)
       {
          _offlineCache.SearchRowCount = aRowCount;
-         new UserMethods().SaveOfflineUsers(Path.Combine(DataFolder, "offline.ksd"), _offlineCache);
+         SaveOfflineCache();
       }
 
       public SearchRequestStatus GetUserSearchStatus()
@@ -314,7 +312,7 @@ namespace LorraVan.SDLib
       public void SetUserSearchStatus(SearchRequestStatus aStatus)
       {
          _offlineCache.SearchStatus = aStatus;
-         new UserMethods().SaveOfflineUsers(Path.Combine(DataFolder, "offline.ksd"), _offlineCache);
+         SaveOfflineCache();
       }
       #endregion
    }

@@ -52,13 +52,9 @@ namespace LorraVan.SDLib
          GetAgentsAsyncEventArgs vArgs = new GetAgentsAsyncEventArgs();
          vArgs.Cancelled = e.Cancelled;
          vArgs.Error = e.Error;
+         vArgs.UserState = CallerState(e);
          AsyncUserState vState = e.UserState as AsyncUserState;
-         int? vBranchKey = null;
-         if (vState != null)
-         {
-            vArgs.UserState = vState.Object;
-            vBranchKey = vState.Data as int?;
-         }
+         int? vBranchKey = vState == null ? null : vState.Data as int?;
 
          if (e.Error == null && !e.Cancelled)
          {
@@ -104,9 +100,7 @@ namespace LorraVan.SDLib
          GetBranchesAsyncEventArgs vArgs = new GetBranchesAsyncEventArgs();
          vArgs.Cancelled = e.Cancelled;
          vArgs.Error = e.Error;
-         AsyncUserState vState = e.UserState as AsyncUserState;
-         if (vState != null)
-            vArgs.UserState = vState.Object;
+         vArgs.UserState = CallerState(e);
 
          if (e.Error == null && !e.Cancelled)
          {

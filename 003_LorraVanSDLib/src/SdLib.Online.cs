@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Threading;
 using LorraVan.Business;
 using LorraVan.Business.Service;
 
@@ -184,7 +185,7 @@ namespace LorraVan.SDLib
       {
          if (!LoggedIn)
             throw new Exception("Not Logged In");
-         if (Mode != OnlineMode.Online || _user == null)
+         if (!OnlineSession)
             throw new Exception("Not connected");
       }
 
@@ -202,7 +203,7 @@ namespace LorraVan.SDLib
          Exception vError = null;
          if (!LoggedIn)
             vError = new Exception("Not Logged In");
-         else if (Mode != OnlineMode.Online || _user == null)
+         else if (!OnlineSession)
             vError = new Exception("Not connected");
 
          if (vError == null)
@@ -212,12 +213,19 @@ namespace LorraVan.SDLib
          vArgs.Error = vError;
          vArgs.Offline = true;
          vArgs.UserState = vState;
-         System.Threading.SynchronizationContext vContext = System.Threading.SynchronizationContext.Current;
-         if (vContext != null)
-            vContext.Post(delegate(object aUnused) { aDelegate(vArgs); }, null);
-         else
-            aDelegate(vArgs);
+         PostOrCall(SynchronizationContext.Current, delegate(object aUnused) { aDelegate(vArgs); });
          return null;
+      }
+
+      /// <summary>
+      /// Runs aCall on aContext (the caller's UI thread) when there is one, else at once.
+      /// </summary>
+      private static void PostOrCall(SynchronizationContext aContext, SendOrPostCallback aCall)
+      {
+         if (aContext != null)
+            aContext.Post(aCall, null);
+         else
+            aCall(null);
       }
 
       /// <summary>

@@ -221,7 +221,7 @@ namespace LorraVan.SDLib
          aRequest.InternalRequest.AgentClient = aAgentClientKey;
          aRequest.InternalRequest.AgentKey = aAgentKey;
          aRequest.InternalRequest.AgentName = (_currentUser != null && aAgentKey == _currentUser.AgentKey) ? _currentUser.AgentName : null;
-         if (Mode == OnlineMode.Online && _user != null)
+         if (OnlineSession)
          {
             foreach (LorraVan.Business.Agent vAgent in new MasterDataMethods().GetAgents(_user))
             {
@@ -242,7 +242,7 @@ namespace LorraVan.SDLib
       {
          aRequest.InternalRequest.ClientKey = aClientKey;
          aRequest.InternalRequest.ClientName = (_currentUser != null && aClientKey == _currentUser.ClientKey) ? _currentUser.ClientName : null;
-         if (Mode == OnlineMode.Online && _user != null)
+         if (OnlineSession)
          {
             foreach (Client vClient in new MasterDataMethods().GetBranches(_user))
             {

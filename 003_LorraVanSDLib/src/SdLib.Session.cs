@@ -138,30 +138,31 @@ namespace LorraVan.SDLib
       {
          get
          {
-            if (OnlineSession)
-               return new UserMethods().GetParameter(_user).UpdateUrl;
-            if (_offlineCache != null && _offlineCache.ExtParameter != null)
-               return _offlineCache.ExtParameter.UpdateUrl;
-            return null;
+            ExtParameter vParameter = CurrentExtParameter();
+            return vParameter == null ? null : vParameter.UpdateUrl;
          }
       }
 
       public string GetMinLorraVanVersion()
       {
-         if (OnlineSession)
-            return new UserMethods().GetParameter(_user).MinLorraVanVersion;
-         if (_offlineCache != null && _offlineCache.ExtParameter != null)
-            return _offlineCache.ExtParameter.MinLorraVanVersion;
-         return null;
+         ExtParameter vParameter = CurrentExtParameter();
+         return vParameter == null ? null : vParameter.MinLorraVanVersion;
       }
 
       public string GetMaxLorraVanVersion()
       {
+         ExtParameter vParameter = CurrentExtParameter();
+         return vParameter == null ? null : vParameter.MaxLorraVanVersion;
+      }
+
+      /// <summary>
+      /// The service's parameters with an online session, else the cached ones (null when none).
+      /// </summary>
+      private ExtParameter CurrentExtParameter()
+      {
          if (OnlineSession)
-            return new UserMethods().GetParameter(_user).MaxLorraVanVersion;
-         if (_offlineCache != null && _offlineCache.ExtParameter != null)
-            return _offlineCache.ExtParameter.MaxLorraVanVersion;
-         return null;
+            return new UserMethods().GetParameter(_user);
+         return _offlineCache == null ? null : _offlineCache.ExtParameter;
       }
 
       /// <summary>
@@ -325,8 +326,16 @@ namespace LorraVan.SDLib
          }
 
          if (BufferOffline)
-            new UserMethods().SaveOfflineUsers(Path.Combine(DataFolder, "offline.ksd"), _offlineCache);
+            SaveOfflineCache();
          return vCached;
+      }
+
+      /// <summary>
+      /// Writes the offline cache to offline.ksd in the data folder.
+      /// </summary>
+      private void SaveOfflineCache()
+      {
+         new UserMethods().SaveOfflineUsers(Path.Combine(DataFolder, "offline.ksd"), _offlineCache);
       }
 
       private LorraVan.Business.ePcvUser CheckOfflineUser(string aUsername, string aPassword)

@@ -246,12 +246,7 @@ namespace LorraVan.SDLib
       {
          if (aRequest.TransmitStatus != TransmitStatus.Submitted)
             throw new Exception("Only a submitted request that has not been sent can be undone.");
-
-         RequestMethods vMethods = new RequestMethods();
-         vMethods.SetReady(aRequest.InternalRequest);
-         Folder vDrafts = FindFolder(FindLocation(GetFileName(aRequest)), FolderType.Draft);
-         if (vDrafts != null)
-            vMethods.MoveRequest(aRequest.InternalRequest, vDrafts._folder);
+         ResetFromSend(aRequest);
       }
 
       /// <summary>
