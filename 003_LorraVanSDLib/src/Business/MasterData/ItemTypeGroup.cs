@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Xml.Serialization;
 
 namespace LorraVan.Business.MasterData
 {
@@ -22,14 +21,5 @@ namespace LorraVan.Business.MasterData
         public bool UserGroup { get; set; }
         public List<ItemTypeProxy> ItemTypeProxyList { get; set; }
         public List<ItemTypeGroupSummary> GroupSummaryList { get; set; }
-
-        /// <summary>
-        /// Number of item types in the group.
-        /// </summary>
-        [XmlIgnore]
-        public int ItemCount
-        {
-            get { return ItemTypeProxyList == null ? 0 : ItemTypeProxyList.Count; }
-        }
     }
 }

@@ -15,7 +15,6 @@ namespace LorraVan.Business.Service
         public const string Namespace = "urn:lorravan:epcv";
 
         private static string _webUrl = null;
-        private static int _timeout = 100000;
 
         public static void SetWebUrl(string aUrl)
         {
@@ -30,11 +29,7 @@ namespace LorraVan.Business.Service
         /// <summary>
         /// Milliseconds a single service call may take.
         /// </summary>
-        public static int Timeout
-        {
-            get { return _timeout; }
-            set { _timeout = value; }
-        }
+        public const int Timeout = 100000;
 
         /// <summary>
         /// scheme://host[:port] of the request service URL.
