@@ -465,7 +465,6 @@ namespace LorraVan.Enterprise
             int vVCenter = MainForm.Top + (MainForm.Height / 2);
             vRequestForm.Left = vHCenter - (vRequestForm.Width / 2);
             vRequestForm.Top = vVCenter - (vRequestForm.Height / 2);
-            vRequestForm.Request = aRequest;
             return vRequestForm;
         }
         #endregion

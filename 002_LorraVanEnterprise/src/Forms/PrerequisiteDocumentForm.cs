@@ -15,8 +15,6 @@ namespace LorraVan.Enterprise.Forms
     /// </summary>
     public partial class PrerequisiteDocumentForm : BaseForm
     {
-        private Request _request = null;
-        private PrerequisiteGroupList _prerequisiteGroupList = null;
         private PrerequisiteGroup _group = null;
         private bool _readOnly = false;
 
@@ -28,8 +26,6 @@ namespace LorraVan.Enterprise.Forms
         public PrerequisiteDocumentForm(Request aRequest, PrerequisiteGroupList aPrerequisiteGroupList, PrerequisiteGroup aGroup)
         {
             InitializeComponent();
-            _request = aRequest;
-            _prerequisiteGroupList = aPrerequisiteGroupList;
             _group = aGroup;
 
             _storedDocuments = SdLib.Instance.GetPrerequisiteGroupDocuments(aRequest, aGroup);
