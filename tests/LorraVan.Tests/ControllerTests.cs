@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using LorraVan.Enterprise;
 using LorraVan.SDLib;
@@ -256,39 +253,9 @@ namespace LorraVan.Tests
             File.WriteAllText(Path.Combine(_otherServiceFolder, "store.xml"),
                 vSeed.Replace("<MaxLorraVanVersion>5.9.9.9</MaxLorraVanVersion>", "<MaxLorraVanVersion>" + aMaxVersion + "</MaxLorraVanVersion>"));
 
-            TcpListener vListener = new TcpListener(IPAddress.Loopback, 0);
-            vListener.Start();
-            int vPort = ((IPEndPoint)vListener.LocalEndpoint).Port;
-            vListener.Stop();
-
-            ProcessStartInfo vInfo = new ProcessStartInfo("dotnet", "\"" + vDll + "\" --port " + vPort + " --data \"" + _otherServiceFolder + "\"");
-            vInfo.UseShellExecute = false;
-            vInfo.RedirectStandardOutput = true;
-            vInfo.RedirectStandardError = true;
-            _otherService = Process.Start(vInfo);
-            _otherService.OutputDataReceived += (s, e) => { };
-            _otherService.ErrorDataReceived += (s, e) => { };
-            _otherService.BeginOutputReadLine();
-            _otherService.BeginErrorReadLine();
-
-            DateTime vUntil = DateTime.Now.AddSeconds(60);
-            while (true)
-            {
-                try
-                {
-                    HttpWebRequest vRequest = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:" + vPort + "/ksoUpdates/update.xml");
-                    vRequest.Proxy = null;
-                    vRequest.Timeout = 2000;
-                    using (vRequest.GetResponse())
-                        return vPort;
-                }
-                catch (WebException)
-                {
-                    if (_otherService.HasExited || DateTime.Now > vUntil)
-                        throw new InvalidOperationException("The second stand-in service did not start.");
-                    Thread.Sleep(250);
-                }
-            }
+            int vPort;
+            _otherService = _service.StartService(_otherServiceFolder, out vPort);
+            return vPort;
         }
 
         private static void DeleteFolder(string aFolder)

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using LorraVan.SDLib;
@@ -20,23 +19,11 @@ namespace LorraVan.Tests
 
         public FingerprintHostingTests(ServiceFixture aService)
         {
-            _dataFolder = Path.Combine(Path.GetTempPath(), "lv-w5-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(_dataFolder);
-
-            SdLib.Instance.Logout();
-            SdLib.Instance.DataFolder = _dataFolder;
+            _dataFolder = ServiceFixture.UseNewDataFolder("lv-w5-");
             SdLib.Instance.BufferOffline = true;
-            SdLib.Instance.SetWebURL(aService.Url);
-            SdLib.Instance.Mode = OnlineMode.Online;
+            aService.Connect();
             SdLib.Instance.Login("admin", "1111", "admin123", false, "5.0.0.0", "LORRAVAN");
-
-            _location = new Location();
-            _location.Name = "Requests";
-            _location.Type = LocationType.File;
-            _location.Reference = Path.Combine(_dataFolder, "Requests");
-            Directory.CreateDirectory(_location.Reference);
-            SdLib.Instance.AddLocation(_location);
-            SdLib.Instance.CurrentLocation = _location;
+            _location = ServiceFixture.AddRequestsLocation(_dataFolder, "Requests", LocationType.File);
         }
 
         public void Dispose()

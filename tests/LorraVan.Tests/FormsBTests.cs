@@ -26,19 +26,8 @@ namespace LorraVan.Tests
         public FormsBTests(ServiceFixture aService)
         {
             _service = aService;
-            _dataFolder = Path.Combine(Path.GetTempPath(), "lv-h13-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(_dataFolder);
-
-            SdLib.Instance.Logout();
-            SdLib.Instance.DataFolder = _dataFolder;
-
-            _location = new Location();
-            _location.Name = "Requests";
-            _location.Type = LocationType.File;
-            _location.Reference = Path.Combine(_dataFolder, "Requests");
-            Directory.CreateDirectory(_location.Reference);
-            SdLib.Instance.AddLocation(_location);
-            SdLib.Instance.CurrentLocation = _location;
+            _dataFolder = ServiceFixture.UseNewDataFolder("lv-h13-");
+            _location = ServiceFixture.AddRequestsLocation(_dataFolder, "Requests", LocationType.File);
         }
 
         public void Dispose()
@@ -132,8 +121,7 @@ namespace LorraVan.Tests
         [Fact]
         public void SelectedUnreadNotificationIsMarkedRead()
         {
-            SdLib.Instance.SetWebURL(_service.Url);
-            SdLib.Instance.Mode = OnlineMode.Online;
+            _service.Connect();
             SdLib.Instance.Login("agent", "1111", "agent123", false, "5.0.0.0", "LORRAVAN");
 
             using (AgentNotificationsForm vForm = new AgentNotificationsForm())

@@ -1,7 +1,5 @@
 using System;
-using System.IO;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using LorraVan.Enterprise;
 using LorraVan.Enterprise.Forms;
@@ -23,22 +21,10 @@ namespace LorraVan.Tests
 
         public RequestCaptureWalkTests(ServiceFixture aService)
         {
-            _dataFolder = Path.Combine(Path.GetTempPath(), "lv-w2-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(_dataFolder);
-
-            SdLib.Instance.Logout();
-            SdLib.Instance.DataFolder = _dataFolder;
-            SdLib.Instance.SetWebURL(aService.Url);
-            SdLib.Instance.Mode = OnlineMode.Online;
+            _dataFolder = ServiceFixture.UseNewDataFolder("lv-w2-");
+            aService.Connect();
             SdLib.Instance.Login("admin", "1111", "admin123", false, "5.0.0.0", "LORRAVAN");
-            using (ManualResetEvent vDone = new ManualResetEvent(false))
-            {
-                SynchronizeCompleteDelegate vHandler = e => vDone.Set();
-                SdLib.Instance.SynchronizeCompleted += vHandler;
-                SdLib.Instance.Synchronize();
-                Assert.True(vDone.WaitOne(TimeSpan.FromSeconds(60)), "SynchronizeCompleted not raised");
-                SdLib.Instance.SynchronizeCompleted -= vHandler;
-            }
+            ServiceFixture.Synchronize();
 
             FieldInfo vAutoComplete = typeof(Controller).GetField("_autoComplete", Private);
             if (vAutoComplete.GetValue(Controller.Instance) == null)

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using LorraVan.Enterprise.Forms;
@@ -20,18 +19,8 @@ namespace LorraVan.Tests
 
         public RequestFolderWalkTests(ServiceFixture aService)
         {
-            _dataFolder = Path.Combine(Path.GetTempPath(), "lv-w3-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(_dataFolder);
-
-            SdLib.Instance.Logout();
-            SdLib.Instance.DataFolder = _dataFolder;
-            _location = new Location();
-            _location.Name = "Requests";
-            _location.Type = LocationType.File;
-            _location.Reference = Path.Combine(_dataFolder, "Requests");
-            Directory.CreateDirectory(_location.Reference);
-            SdLib.Instance.AddLocation(_location);
-            SdLib.Instance.CurrentLocation = _location;
+            _dataFolder = ServiceFixture.UseNewDataFolder("lv-w3-");
+            _location = ServiceFixture.AddRequestsLocation(_dataFolder, "Requests", LocationType.File);
         }
 
         public void Dispose()

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using LorraVan.Components;
 using LorraVan.Enterprise;
@@ -23,31 +22,13 @@ namespace LorraVan.Tests
 
         public RequestFormTests(ServiceFixture aService)
         {
-            _dataFolder = Path.Combine(Path.GetTempPath(), "lv-h11-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(_dataFolder);
-
-            SdLib.Instance.Logout();
-            SdLib.Instance.DataFolder = _dataFolder;
+            _dataFolder = ServiceFixture.UseNewDataFolder("lv-h11-");
             SdLib.Instance.BufferOffline = true;
-            SdLib.Instance.SetWebURL(aService.Url);
-            SdLib.Instance.Mode = OnlineMode.Online;
+            aService.Connect();
             SdLib.Instance.Login("agent", "1111", "agent123", false, "5.0.0.0", "LORRAVAN");
-            using (ManualResetEvent vDone = new ManualResetEvent(false))
-            {
-                SynchronizeCompleteDelegate vHandler = e => vDone.Set();
-                SdLib.Instance.SynchronizeCompleted += vHandler;
-                SdLib.Instance.Synchronize();
-                Assert.True(vDone.WaitOne(TimeSpan.FromSeconds(60)), "SynchronizeCompleted not raised");
-                SdLib.Instance.SynchronizeCompleted -= vHandler;
-            }
+            ServiceFixture.Synchronize();
 
-            _location = new Location();
-            _location.Name = "My Requests";
-            _location.Type = LocationType.Local;
-            _location.Reference = Path.Combine(_dataFolder, "Requests");
-            Directory.CreateDirectory(_location.Reference);
-            SdLib.Instance.AddLocation(_location);
-            SdLib.Instance.CurrentLocation = _location;
+            _location = ServiceFixture.AddRequestsLocation(_dataFolder, "My Requests", LocationType.Local);
 
             // Controller.Run makes the auto-complete history and the options; the tests do not run the program.
             FieldInfo vAutoComplete = typeof(Controller).GetField("_autoComplete", Private);

@@ -22,24 +22,13 @@ namespace LorraVan.Tests
 
         public SdLibRequestTests(ServiceFixture aService)
         {
-            _dataFolder = Path.Combine(Path.GetTempPath(), "lv-h8-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(_dataFolder);
-
-            SdLib.Instance.Logout();
-            SdLib.Instance.DataFolder = _dataFolder;
+            _dataFolder = ServiceFixture.UseNewDataFolder("lv-h8-");
             SdLib.Instance.BufferOffline = true;
-            SdLib.Instance.SetWebURL(aService.Url);
-            SdLib.Instance.Mode = OnlineMode.Online;
+            aService.Connect();
             SdLib.Instance.Login("agent", "1111", "agent123", false, "5.0.0.0", "LORRAVAN");
-            Synchronize();
+            ServiceFixture.Synchronize();
 
-            _location = new Location();
-            _location.Name = "Requests";
-            _location.Type = LocationType.File;
-            _location.Reference = Path.Combine(_dataFolder, "Requests");
-            Directory.CreateDirectory(_location.Reference);
-            SdLib.Instance.AddLocation(_location);
-            SdLib.Instance.CurrentLocation = _location;
+            _location = ServiceFixture.AddRequestsLocation(_dataFolder, "Requests", LocationType.File);
         }
 
         public void Dispose()
@@ -49,24 +38,6 @@ namespace LorraVan.Tests
             SdLib.Instance.StopMessageThread();
             SdLib.Instance.StopTempMessageThread();
             SdLib.Instance.Logout();
-        }
-
-        private static void Synchronize()
-        {
-            using (ManualResetEvent vDone = new ManualResetEvent(false))
-            {
-                SynchronizeCompleteDelegate vHandler = e => vDone.Set();
-                SdLib.Instance.SynchronizeCompleted += vHandler;
-                try
-                {
-                    SdLib.Instance.Synchronize();
-                    Assert.True(vDone.WaitOne(TimeSpan.FromSeconds(60)), "SynchronizeCompleted not raised");
-                }
-                finally
-                {
-                    SdLib.Instance.SynchronizeCompleted -= vHandler;
-                }
-            }
         }
 
         private static void WaitUntil(Func<bool> aCondition, string aMessage)

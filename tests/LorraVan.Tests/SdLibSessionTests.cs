@@ -13,20 +13,13 @@ namespace LorraVan.Tests
     [Collection("Service")]
     public class SdLibSessionTests : IDisposable
     {
-        private readonly ServiceFixture _service;
         private readonly string _dataFolder;
 
         public SdLibSessionTests(ServiceFixture aService)
         {
-            _service = aService;
-            _dataFolder = Path.Combine(Path.GetTempPath(), "lv-h7-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(_dataFolder);
-
-            SdLib.Instance.Logout();
-            SdLib.Instance.DataFolder = _dataFolder;
+            _dataFolder = ServiceFixture.UseNewDataFolder("lv-h7-");
             SdLib.Instance.BufferOffline = true;
-            SdLib.Instance.SetWebURL(_service.Url);
-            SdLib.Instance.Mode = OnlineMode.Online;
+            aService.Connect();
         }
 
         public void Dispose()
@@ -135,20 +128,7 @@ namespace LorraVan.Tests
         public void SynchronizeFillsParametersAndItemTypes()
         {
             LoginAgent("agent123");
-            using (ManualResetEvent vDone = new ManualResetEvent(false))
-            {
-                SynchronizeCompleteDelegate vHandler = e => vDone.Set();
-                SdLib.Instance.SynchronizeCompleted += vHandler;
-                try
-                {
-                    SdLib.Instance.Synchronize();
-                    Assert.True(vDone.WaitOne(TimeSpan.FromSeconds(60)), "SynchronizeCompleted not raised");
-                }
-                finally
-                {
-                    SdLib.Instance.SynchronizeCompleted -= vHandler;
-                }
-            }
+            ServiceFixture.Synchronize();
 
             Assert.False(SdLib.Instance.Synchronizing);
             Assert.NotEmpty(SdLib.Instance.Parameter.FileExtensionList);

@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
 using System.Threading;
+using LorraVan.SDLib;
 using Xunit;
 
 namespace LorraVan.Tests
@@ -47,39 +48,49 @@ namespace LorraVan.Tests
             }
 
             ServiceDll = vDll;
+            DataFolder = Path.Combine(Path.GetTempPath(), "lv-service-test-" + Guid.NewGuid().ToString("N"));
+            int vPort;
+            _process = StartService(DataFolder, out vPort);
+            Port = vPort;
+        }
+
+        /// <summary>
+        /// Starts the built service on a free port of 127.0.0.1 with aDataFolder and waits until it answers.
+        /// </summary>
+        public Process StartService(string aDataFolder, out int aPort)
+        {
             TcpListener vListener = new TcpListener(IPAddress.Loopback, 0);
             vListener.Start();
-            Port = ((IPEndPoint)vListener.LocalEndpoint).Port;
+            aPort = ((IPEndPoint)vListener.LocalEndpoint).Port;
             vListener.Stop();
 
-            DataFolder = Path.Combine(Path.GetTempPath(), "lv-service-test-" + Guid.NewGuid().ToString("N"));
-            ProcessStartInfo vInfo = new ProcessStartInfo("dotnet", "\"" + vDll + "\" --port " + Port + " --data \"" + DataFolder + "\" --exit-on-stdin-close");
+            ProcessStartInfo vInfo = new ProcessStartInfo("dotnet", "\"" + ServiceDll + "\" --port " + aPort + " --data \"" + aDataFolder + "\" --exit-on-stdin-close");
             vInfo.UseShellExecute = false;
-            // The service stops when this pipe closes, also when the test run ends without disposing the fixture.
+            // The service stops when this pipe closes, also when the test run ends without stopping it.
             vInfo.RedirectStandardInput = true;
             vInfo.RedirectStandardOutput = true;
             vInfo.RedirectStandardError = true;
-            _process = Process.Start(vInfo);
-            _process.OutputDataReceived += (s, e) => { };
-            _process.ErrorDataReceived += (s, e) => { };
-            _process.BeginOutputReadLine();
-            _process.BeginErrorReadLine();
+            Process vProcess = Process.Start(vInfo);
+            vProcess.OutputDataReceived += (s, e) => { };
+            vProcess.ErrorDataReceived += (s, e) => { };
+            vProcess.BeginOutputReadLine();
+            vProcess.BeginErrorReadLine();
 
             DateTime vUntil = DateTime.Now.AddSeconds(60);
             while (true)
             {
                 try
                 {
-                    HttpWebRequest vRequest = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:" + Port + "/ksoUpdates/update.xml");
+                    HttpWebRequest vRequest = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:" + aPort + "/ksoUpdates/update.xml");
                     vRequest.Proxy = null;
                     vRequest.Timeout = 2000;
                     using (vRequest.GetResponse())
-                        break;
+                        return vProcess;
                 }
                 catch (WebException)
                 {
-                    if (_process.HasExited || DateTime.Now > vUntil)
-                        throw new InvalidOperationException("The stand-in service did not start on port " + Port + ".");
+                    if (vProcess.HasExited || DateTime.Now > vUntil)
+                        throw new InvalidOperationException("The stand-in service did not start on port " + aPort + ".");
                     Thread.Sleep(250);
                 }
             }
@@ -111,6 +122,67 @@ namespace LorraVan.Tests
             }
             return Path.Combine(vOut, "LorraVan.StandInService.dll");
         }
+
+        #region SdLib set-up
+
+        /// <summary>
+        /// Logs SdLib.Instance out and gives it a fresh data folder (aPrefix and a new id in the temp folder).
+        /// </summary>
+        public static string UseNewDataFolder(string aPrefix)
+        {
+            string vFolder = Path.Combine(Path.GetTempPath(), aPrefix + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(vFolder);
+            SdLib.Instance.Logout();
+            SdLib.Instance.DataFolder = vFolder;
+            return vFolder;
+        }
+
+        /// <summary>
+        /// Points SdLib.Instance at this service, online.
+        /// </summary>
+        public void Connect()
+        {
+            SdLib.Instance.SetWebURL(Url);
+            SdLib.Instance.Mode = OnlineMode.Online;
+        }
+
+        /// <summary>
+        /// Synchronizes SdLib.Instance and waits for SynchronizeCompleted.
+        /// </summary>
+        public static void Synchronize()
+        {
+            using (ManualResetEvent vDone = new ManualResetEvent(false))
+            {
+                SynchronizeCompleteDelegate vHandler = e => vDone.Set();
+                SdLib.Instance.SynchronizeCompleted += vHandler;
+                try
+                {
+                    SdLib.Instance.Synchronize();
+                    Assert.True(vDone.WaitOne(TimeSpan.FromSeconds(60)), "SynchronizeCompleted not raised");
+                }
+                finally
+                {
+                    SdLib.Instance.SynchronizeCompleted -= vHandler;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Adds a location on the folder Requests in aDataFolder to SdLib.Instance and makes it the current one.
+        /// </summary>
+        public static Location AddRequestsLocation(string aDataFolder, string aName, LocationType aType)
+        {
+            Location vLocation = new Location();
+            vLocation.Name = aName;
+            vLocation.Type = aType;
+            vLocation.Reference = Path.Combine(aDataFolder, "Requests");
+            Directory.CreateDirectory(vLocation.Reference);
+            SdLib.Instance.AddLocation(vLocation);
+            SdLib.Instance.CurrentLocation = vLocation;
+            return vLocation;
+        }
+
+        #endregion
 
         public void Dispose()
         {
