@@ -628,6 +628,23 @@ namespace LorraVan.Components
         }
         #endregion
 
+        #region Drag and drop
+        /// <summary>
+        /// An error of a drop handler goes to Application.ThreadException; Mono only writes it to the console.
+        /// </summary>
+        protected override void OnDragDrop(DragEventArgs drgevent)
+        {
+            try
+            {
+                base.OnDragDrop(drgevent);
+            }
+            catch (Exception ex)
+            {
+                Application.OnThreadException(ex);
+            }
+        }
+        #endregion
+
         #region Drawing
         protected override void OnDrawColumnHeader(DrawListViewColumnHeaderEventArgs e)
         {

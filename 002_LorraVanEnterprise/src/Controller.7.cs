@@ -101,6 +101,8 @@ namespace LorraVan.Enterprise
                 return;
             }
             InitializeSingleInstance();
+            // An error that no window handles is shown, and the program goes on.
+            Application.ThreadException += delegate(object aSender, System.Threading.ThreadExceptionEventArgs aArgs) { ShowErrorMessage(aArgs.Exception); };
 
             OnControllerInitializeStart();
             _splashForm = new SplashForm();

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using LorraVan.Business;
+using LorraVan.Business.Service;
 
 namespace LorraVan.SDLib
 {
@@ -61,7 +62,7 @@ namespace LorraVan.SDLib
 
             GetAddInfosAsyncCompletedDelegate vHandler = GetAddInfosAsyncCompleted;
             if (vHandler != null)
-               PostOrCall(vContext, delegate(object aIgnored) { vHandler(vArgs); });
+               ServiceAsync.PostOrCall(vContext, delegate(object aIgnored) { vHandler(vArgs); });
          });
       }
 
@@ -276,7 +277,7 @@ namespace LorraVan.SDLib
 
             PutNotificationCompleteDelegate vHandler = PutNotificationCompleted;
             if (vHandler != null)
-               PostOrCall(vContext, delegate(object aIgnored) { vHandler(vArgs); });
+               ServiceAsync.PostOrCall(vContext, delegate(object aIgnored) { vHandler(vArgs); });
          });
       }
 

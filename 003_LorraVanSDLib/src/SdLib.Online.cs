@@ -213,19 +213,8 @@ namespace LorraVan.SDLib
          vArgs.Error = vError;
          vArgs.Offline = true;
          vArgs.UserState = vState;
-         PostOrCall(SynchronizationContext.Current, delegate(object aUnused) { aDelegate(vArgs); });
+         ServiceAsync.PostOrCall(SynchronizationContext.Current, delegate(object aUnused) { aDelegate(vArgs); });
          return null;
-      }
-
-      /// <summary>
-      /// Runs aCall on aContext (the caller's UI thread) when there is one, else at once.
-      /// </summary>
-      private static void PostOrCall(SynchronizationContext aContext, SendOrPostCallback aCall)
-      {
-         if (aContext != null)
-            aContext.Post(aCall, null);
-         else
-            aCall(null);
       }
 
       /// <summary>

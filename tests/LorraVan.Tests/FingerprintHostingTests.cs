@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
+using LorraVan.Enterprise.Forms;
 using LorraVan.SDLib;
 using Xunit;
 
@@ -100,6 +102,39 @@ namespace LorraVan.Tests
             FingerRequest vHosted = SdLib.Instance.CreateFingerRequest(vHost.FingerPrintHostStaticInfo, false, false);
             Assert.Equal(vSurname, vHosted.Surname);
             Assert.Equal("8001015009087", vHosted.Identifier);
+        }
+
+        /// <summary>
+        /// The search form rethrows a failed search in its completion, which arrives posted to the UI thread: the
+        /// error reaches Application.ThreadException (the program's one error handler) instead of being lost.
+        /// </summary>
+        [Fact]
+        public void FailedSearchReachesTheThreadExceptionHandler()
+        {
+            Exception vShown = null;
+            ThreadExceptionEventHandler vHandler = (s, e) => vShown = e.Exception;
+            Application.ThreadException += vHandler;
+            SdLib.Instance.SetWebURL("http://127.0.0.1:1/Secure/Services/epcvRequest/epcvRequest.asmx");
+            try
+            {
+                using (FindFingersForm vForm = new FindFingersForm())
+                {
+                    vForm.Show();
+                    vForm.Controls.Find("edtSurname", true)[0].Text = "Smith";
+                    ((Button)vForm.Controls.Find("btnSearch", true)[0]).PerformClick();
+                    DateTime vUntil = DateTime.Now.AddSeconds(60);
+                    while (vShown == null && DateTime.Now < vUntil)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(50);
+                    }
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= vHandler;
+            }
+            Assert.NotNull(vShown);
         }
     }
 }

@@ -174,11 +174,22 @@ namespace LorraVan.Enterprise.Support
 			}
 		}
 
+		/// <summary>
+		/// Runs through BeginInvoke; an error goes to Application.ThreadException, which Mono does not do for
+		/// a callback it marshals.
+		/// </summary>
 		private static void OnNewInstanceMessage(object aSender, object aMessage)
 		{
 			NewInstanceMessageEventHandler vHandler = NewInstanceMessage;
-			if (vHandler != null)
-				vHandler(aSender, aMessage);
+			try
+			{
+				if (vHandler != null)
+					vHandler(aSender, aMessage);
+			}
+			catch (Exception ex)
+			{
+				Application.OnThreadException(ex);
+			}
 		}
 		#endregion
 	}

@@ -28,13 +28,33 @@ namespace LorraVan.Business.Service
                     vArgs.Error = ex;
                 }
                 if (aState != null && aState.Delegate != null)
-                {
-                    if (vContext != null)
-                        vContext.Post(delegate(object aUnused) { aState.Delegate(vArgs); }, null);
-                    else
-                        aState.Delegate(vArgs);
-                }
+                    PostOrCall(vContext, delegate(object aUnused) { aState.Delegate(vArgs); });
             });
+        }
+
+        /// <summary>
+        /// Runs aCall on aContext (the caller's UI thread) when there is one, else at once. An error of a
+        /// posted aCall goes to Application.ThreadException, as the .NET Framework does with the error of a
+        /// callback it marshals; Mono keeps it in the unread asynchronous result instead.
+        /// </summary>
+        internal static void PostOrCall(SynchronizationContext aContext, SendOrPostCallback aCall)
+        {
+            if (aContext == null)
+            {
+                aCall(null);
+                return;
+            }
+            aContext.Post(delegate(object aState)
+            {
+                try
+                {
+                    aCall(aState);
+                }
+                catch (Exception ex)
+                {
+                    System.Windows.Forms.Application.OnThreadException(ex);
+                }
+            }, null);
         }
 
         internal static void Run(AsyncUserState aState, Func<object> aCall)
