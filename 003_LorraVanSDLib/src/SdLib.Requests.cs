@@ -450,17 +450,17 @@ namespace LorraVan.SDLib
       }
 
       /// <summary>
-      /// Sets the status of a document-upload request that is not yet submitted: Ready when it
-      /// has documents within the maximum size, else Incomplete.
+      /// Sets the status of a document-upload request that is not yet submitted: Incomplete (unsent, it
+      /// may be saved and sent) when it has documents within the maximum size, else Invalid.
       /// </summary>
       public void ValidateAttachment(Request aRequest)
       {
-         if (aRequest.TransmitStatus != TransmitStatus.Incomplete && aRequest.TransmitStatus != TransmitStatus.Ready)
+         if (aRequest.TransmitStatus != TransmitStatus.Incomplete && aRequest.TransmitStatus != TransmitStatus.Invalid)
             return;
 
          long vMaxFileSize = _offlineCache == null || _offlineCache.ExtParameter == null ? 0 : _offlineCache.ExtParameter.MaxFileSize;
          bool vValid = aRequest.Documents.Length > 0 && (vMaxFileSize <= 0 || aRequest.FileSize <= vMaxFileSize);
-         aRequest.InternalRequest.TransmitStatus = vValid ? TransmitStatus.Ready : TransmitStatus.Incomplete;
+         aRequest.InternalRequest.TransmitStatus = vValid ? TransmitStatus.Incomplete : TransmitStatus.Invalid;
       }
       #endregion
 

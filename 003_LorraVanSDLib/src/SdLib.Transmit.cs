@@ -270,12 +270,12 @@ namespace LorraVan.SDLib
       public void TransmitAttachment(Request aRequest)
       {
          ValidateAttachment(aRequest);
-         if (aRequest.TransmitStatus == TransmitStatus.Incomplete)
+         if (aRequest.TransmitStatus == TransmitStatus.Invalid)
             throw new Exception("The attachment has no documents or is too large to be sent.");
          if (!HasFile(aRequest))
             throw new Exception("The attachment must be saved before it is sent.");
 
-         if (aRequest.TransmitStatus == TransmitStatus.Ready)
+         if (aRequest.TransmitStatus == TransmitStatus.Incomplete)
             new RequestMethods().SetSubmitted(aRequest.InternalRequest);
          QueueTransmission(TransmissionType.Document, aRequest, FindLocation(GetFileName(aRequest)));
       }

@@ -35,6 +35,10 @@ namespace LorraVan.SDLib
         /// </summary>
         Transmitted = 6,
         /// <summary>
+        /// An unsent attachment that fails validation (no document, or too large): it is not ready to be sent.
+        /// </summary>
+        Invalid = 7,
+        /// <summary>
         /// Other names 002 gives these states.
         /// </summary>
         tsIncomplete = Incomplete,
@@ -48,7 +52,6 @@ namespace LorraVan.SDLib
         Unsent = Incomplete,
         New = Incomplete,
         Failed = Ready,
-        Invalid = Ready,
         Completed = Transmitted,
         Outbox = Transmitted
     }

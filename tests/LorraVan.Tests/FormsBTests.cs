@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using LorraVan.Components;
 using LorraVan.Enterprise;
@@ -143,6 +144,72 @@ namespace LorraVan.Tests
                 Assert.Equal(vUnread - 1, SdLib.Instance.GetNotReadCount());
                 vForm.Close();
             }
+        }
+
+        /// <summary>
+        /// Job 14: a PDF and a JPG added in the attachment form for a server request; the attachment is saved,
+        /// reopened from the Attachments folder and sent, and both files reach the service.
+        /// </summary>
+        [Fact]
+        public void AttachmentWithDocumentsIsSavedReopenedAndSent()
+        {
+            _service.Connect();
+            SdLib.Instance.Login("agent", "1111", "agent123", false, "5.0.0.0", "LORRAVAN");
+            ServiceFixture.Synchronize();
+            Controller.Instance.CheckOnline();
+            Controller.Instance.OnLoggedIn();
+            string vName = Guid.NewGuid().ToString("N");
+            string[] vFiles = { Path.Combine(_dataFolder, vName + ".pdf"), Path.Combine(_dataFolder, vName + ".jpg") };
+            foreach (string vFile in vFiles)
+                File.WriteAllText(vFile, "document");
+
+            Folder vAttachments = _location.RootFolder.Folders.Attachments;
+            Request vRequest = SdLib.Instance.CreateRequest(_location, LorraVan.Business.RequestType.DocumentUpload);
+            vRequest.SaveFolder = vAttachments;
+            vRequest.RequestKey = 1001;
+            vRequest.ClientKey = 11;
+            using (AttachmentPropertiesForm vForm = new AttachmentPropertiesForm(vRequest))
+            {
+                vForm.Show();
+                AttachmentListViewControl vList = (AttachmentListViewControl)vForm.Controls.Find("lvDocuments", true)[0];
+                MethodInfo vAdd = typeof(AttachmentListViewControl).GetMethod("OnAddAttachment", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (string vFile in vFiles)
+                {
+                    AttachmentObject vObject = new AttachmentObject();
+                    vObject.Filename = vFile;
+                    vObject.AttachmentType = AttachmentType.File;
+                    vAdd.Invoke(vList, new object[] { vList, new AttachmentEventArgs(vObject) });
+                }
+                ToolStripButton vSave = FormButton(vForm, "btnSave");
+                Assert.True(vSave.Enabled, "Save is off");
+                vSave.PerformClick();
+            }
+
+            Request vSaved = null;
+            Pump(() => (vSaved = SdLib.Instance.GetRequests(vAttachments).ToArray().FirstOrDefault(r => r.Identifier == vRequest.Identifier)) != null, "attachment not listed");
+            SdLib.Instance.StartTransmitThread();
+            try
+            {
+                using (AttachmentPropertiesForm vForm = new AttachmentPropertiesForm(vSaved))
+                {
+                    vForm.Show();
+                    ToolStripButton vSend = FormButton(vForm, "btnSend");
+                    Assert.True(vSend.Enabled, "Send is off");
+                    vSend.PerformClick();
+                }
+                string vUploads = Path.Combine(_service.DataFolder, "uploads", "RequestDocument", "1001");
+                Pump(() => vFiles.All(f => File.Exists(Path.Combine(vUploads, Path.GetFileName(f)))), "documents not uploaded");
+            }
+            finally
+            {
+                SdLib.Instance.StopTransmitThread();
+                Controller.Instance.OnLoggedOut();
+            }
+        }
+
+        private static ToolStripButton FormButton(AttachmentPropertiesForm aForm, string aName)
+        {
+            return (ToolStripButton)typeof(AttachmentPropertiesForm).GetField(aName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(aForm);
         }
 
         /// <summary>
