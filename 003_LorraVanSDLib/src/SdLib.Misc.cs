@@ -15,7 +15,7 @@ namespace LorraVan.SDLib
       public event GetBranchesAsyncCompletedDelegate GetBranchesAsyncCompleted;
 
       /// <summary>
-      /// Sends the agent's editable settings to the service (administrators only).
+      /// Sends the agent's editable settings to the service (administrators, or a user for his own agent).
       /// </summary>
       public void UpdateAgent(Agent aAgent)
       {

@@ -307,15 +307,17 @@ namespace LorraVan.StandInService
             }
         }
 
-        /// <summary>An administrator changes (or with Key 0 adds) an agent of his clients; its user follows.</summary>
+        /// <summary>An administrator changes (or with Key 0 adds) an agent of his clients; its user follows.
+        /// Any user changes his own agent (Agent Details).</summary>
         public void UpdateAgent(UserLogon aLogon, Agent aAgent)
         {
             lock (_lock)
             {
-                StoredUser admin = Check(aLogon);
-                if (!admin.Profile.Administrator)
+                StoredUser user = Check(aLogon);
+                bool own = aAgent != null && aAgent.Key == user.Profile.AgentKey;
+                if (!user.Profile.Administrator && !own)
                     throw FaultCodes.Fault(FaultCodes.NotAuthorised, "Only administrators may maintain agents.");
-                HashSet<int> clients = VisibleClients(admin);
+                HashSet<int> clients = VisibleClients(user);
                 if (aAgent == null || !clients.Contains(aAgent.ClientKey))
                     throw FaultCodes.Fault(FaultCodes.NotAuthorised, "The agent's branch is not one of yours.");
                 foreach (Position p in aAgent.PositionList)

@@ -1,5 +1,6 @@
 <?xml version="1.0" encoding="utf-8"?>
-<!-- Stand-in for the remote service's report stylesheet: renders the report XML of GetRequest / GetRequestProperties. -->
+<!-- Stand-in for the remote service's report stylesheet: renders the report XML of GetRequest / GetRequestProperties,
+     also the client properties that GetRequestProperties gives for request key 0. -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
   <xsl:output method="html" indent="yes"/>
   <xsl:template match="/Report">
@@ -41,6 +42,14 @@
             <tr><td><xsl:value-of select="@Name"/></td><td><xsl:value-of select="@Kind"/></td><td><xsl:value-of select="@Size"/></td><td><xsl:value-of select="@Received"/></td></tr>
           </xsl:for-each>
         </table>
+      </body>
+    </html>
+  </xsl:template>
+  <xsl:template match="/Report[not(Head/RequestKey)]" priority="1">
+    <html>
+      <body>
+        <h2>Client <xsl:value-of select="Head/ClientName"/> (<xsl:value-of select="Head/ClientKey"/>)</h2>
+        <table><xsl:apply-templates select="Properties/*"/></table>
       </body>
     </html>
   </xsl:template>

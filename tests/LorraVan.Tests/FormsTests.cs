@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml;
+using System.Xml.Xsl;
 using LorraVan.Enterprise;
 using LorraVan.Enterprise.Forms;
 using LorraVan.SDLib;
@@ -177,6 +179,35 @@ namespace LorraVan.Tests
 
             Assert.True(Directory.Exists(Path.Combine(Path.Combine(vLocation.Reference, "Drafts"), "Waiting")));
             Assert.Contains(vDrafts.Folders, f => f.Name == "Waiting");
+        }
+
+        [Fact]
+        public void ClientPropertiesReportNamesTheBranch()
+        {
+            Start();
+            Controller.Instance.DoLogin("agent", "agent123", true, false, Controller.Instance.GetProductVersion());
+            Controller.GetPropertiesCompletedEventArgs vArgs = null;
+            Controller.GetPropertiesCompletedDelegate vHandler = e => vArgs = e;
+            Controller.Instance.GetPropertiesCompleted += vHandler;
+            using (Form vParent = new Form())
+            {
+                vParent.Show();
+                Controller.Instance.ViewClientProperties(vParent, 11);
+                DateTime vUntil = DateTime.Now.AddSeconds(30);
+                while (vArgs == null && DateTime.Now < vUntil)
+                    Application.DoEvents();
+            }
+            Controller.Instance.GetPropertiesCompleted -= vHandler;
+
+            // The HTML as ReportForm computes it; Mono's browser has no engine to show it.
+            XmlDocument vProperties = new XmlDocument();
+            vProperties.LoadXml(vArgs.RequestProperties);
+            XslCompiledTransform vXsl = new XslCompiledTransform();
+            vXsl.Load(vArgs.XslPath);
+            StringWriter vHtml = new StringWriter();
+            vXsl.Transform(vProperties, null, vHtml);
+            Assert.Contains("<h2>Client Cape Town Branch (11)</h2>", vHtml.ToString());
+            Assert.Contains("<th>RequireOrderNumber</th>", vHtml.ToString());
         }
 
         #region Helpers

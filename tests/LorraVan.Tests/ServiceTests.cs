@@ -115,6 +115,18 @@ namespace LorraVan.Tests
         }
 
         [Fact]
+        public void AnAgentSavesHisOwnDetailsButNoOtherAgent()
+        {
+            // As MaintainAgentForm sends it: key, branch and the edited fields.
+            MasterDataMethods vMethods = new MasterDataMethods();
+            string vMobile = "+27 82 " + DateTime.Now.Ticks % 10000000;
+            vMethods.UpdateAgent(Agent(), new LorraVan.Business.Agent() { Key = 2, ClientKey = 11, IsActive = true, MobileNumber = vMobile });
+            Assert.Equal(vMobile, vMethods.GetAgents(Agent()).Find(a => a.Key == 2).MobileNumber);
+
+            Assert.Throws<Exception>(() => vMethods.UpdateAgent(Agent(), new LorraVan.Business.Agent() { Key = 1, ClientKey = 11, MobileNumber = vMobile }));
+        }
+
+        [Fact]
         public void OnlyAnAdministratorMayResetAPassword()
         {
             UserMethods vMethods = new UserMethods();

@@ -116,7 +116,7 @@ namespace LorraVan.Business
         }
 
         /// <summary>
-        /// Administrators only: changes an agent (Key 0 adds one).
+        /// Changes an agent (Key 0 adds one): administrators, or a user his own agent.
         /// </summary>
         public void UpdateAgent(UserLogon aUserLogon, Agent aAgent)
         {
