@@ -139,7 +139,8 @@ namespace LorraVan.Enterprise
         /// The start-up steps between the splash and the main window: data folder, upgrades of an
         /// existing options file, options (defaults on a first start), auto-complete history, the
         /// library, log files older than the options keep, web URL and proxy, locations (the
-        /// default one on a first start) and the connection check. False when an upgrade failed
+        /// default one on a first start), the notifications fetch after an online login and the
+        /// connection check. False when an upgrade failed
         /// and the program must not start.
         /// </summary>
         internal bool InitializeController()
@@ -184,6 +185,7 @@ namespace LorraVan.Enterprise
             LoadLocations();
             if (_locationList.Count == 0)
                 NewDefaultLocation();
+            LoggedIn += Controller_LoggedIn;
 
             CheckOnline();
             return true;
@@ -222,6 +224,7 @@ namespace LorraVan.Enterprise
             if (IsLoggedIn)
                 Logout();
             FinalizeSDLib();
+            LoggedIn -= Controller_LoggedIn;
             _autoComplete.SaveToFile(Path.Combine(_dataPath, AutoCompleteFileName));
             FinalizeSingleInstance();
         }
@@ -678,12 +681,29 @@ namespace LorraVan.Enterprise
                 FormUtilities.ReparentForm(aParentControl, _agentNotificationForm, true);
 
                 if (IsLoggedIn)
-                {
-                    if (_getNotificationsStartedDelegate != null)
-                        _getNotificationsStartedDelegate(new SdLib.GetNotificationsAsyncEventArgs());
-                    SdLib.Instance.GetNotificationsAsync(null);
-                }
+                    GetNotifications();
             }
+        }
+
+        /// <summary>
+        /// Fetches the agent's notifications; GetNotificationsStarted announces it, SdLib's
+        /// GetNotificationsAsyncCompleted brings them.
+        /// </summary>
+        private void GetNotifications()
+        {
+            if (_getNotificationsStartedDelegate != null)
+                _getNotificationsStartedDelegate(new SdLib.GetNotificationsAsyncEventArgs());
+            SdLib.Instance.GetNotificationsAsync(null);
+        }
+
+        /// <summary>
+        /// An online login fetches the notifications once, so that the main window's first result
+        /// shows the unread ones and offers to view them.
+        /// </summary>
+        private void Controller_LoggedIn(ControllerNotifyEventArgs e)
+        {
+            if (SdLib.Instance.Mode == OnlineMode.Online)
+                GetNotifications();
         }
 
         /// <summary>

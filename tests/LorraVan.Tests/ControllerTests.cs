@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using LorraVan.Components;
 using LorraVan.Enterprise;
 using LorraVan.SDLib;
 using Xunit;
@@ -222,6 +224,37 @@ namespace LorraVan.Tests
 
             Assert.False(Controller.Instance.IsLoggedIn);
             Assert.False(SdLib.Instance.LoggedIn);
+        }
+
+        /// <summary>
+        /// Job 16: an online login fetches the notifications at once; reading an unread one in the notifications
+        /// view lowers the unread count. A service of its own holds the seed's unread notifications.
+        /// </summary>
+        [Fact]
+        public void LoginFetchesNotificationsAndReadingOneLowersTheUnreadCount()
+        {
+            WriteOptions(ServiceOptions(StartOtherService("5.9.9.9")));
+            Start();
+            bool vFetched = false;
+            SdLib.GetNotificationsAsyncCompletedDelegate vHandler = e => vFetched = e.Error == null;
+            SdLib.Instance.GetNotificationsAsyncCompleted += vHandler;
+            Controller.Instance.DoLogin("agent", "agent123", true, false, Controller.Instance.GetProductVersion());
+            ServiceFixture.Pump(() => vFetched, "notifications not fetched after the login");
+            SdLib.Instance.GetNotificationsAsyncCompleted -= vHandler;
+            int vUnread = SdLib.Instance.GetNotReadCount();
+            Assert.True(vUnread > 0);
+
+            using (Form vParent = new Form())
+            {
+                vParent.Show();
+                Controller.Instance.ViewNotifications(vParent);
+                ListView vList = (ListView)vParent.Controls.Find("lvNotifications", true)[0];
+                ServiceFixture.Pump(() => vList.Items.Count > 0, "notifications not listed");
+                vList.Items.Cast<ListViewItem>().First(i => ((Notification)((OLVListItem)i).RowObject).Status == NotificationStatus.Unread).Selected = true;
+                Label vHeader = (Label)vParent.Controls.Find("lblHeader", true)[0];
+                ServiceFixture.Pump(() => vHeader.Text.Contains((vUnread - 1) + " unread"), "unread count not lowered");
+            }
+            Assert.Equal(vUnread - 1, SdLib.Instance.GetNotReadCount());
         }
 
         #region Helpers

@@ -14,8 +14,8 @@ namespace LorraVan.Tests
 {
     /// <summary>
     /// Forms part B: order numbers set on saved requests, prerequisite documents removed through
-    /// the Controller's document dialog, a notification read in the notifications list. Uses
-    /// SdLib.Instance, hence the shared collection.
+    /// the Controller's document dialog, an attachment saved and sent. Uses SdLib.Instance, hence
+    /// the shared collection.
     /// </summary>
     [Collection("Service")]
     public class FormsBTests : IDisposable
@@ -119,33 +119,6 @@ namespace LorraVan.Tests
             Assert.True(string.IsNullOrEmpty(vDocument.FileName));
         }
 
-        [Fact]
-        public void SelectedUnreadNotificationIsMarkedRead()
-        {
-            _service.Connect();
-            SdLib.Instance.Login("agent", "1111", "agent123", false, "5.0.0.0", "LORRAVAN");
-
-            using (AgentNotificationsForm vForm = new AgentNotificationsForm())
-            {
-                vForm.Show();
-                SdLib.Instance.GetNotificationsAsync(null);
-                ListView vList = (ListView)vForm.Controls.Find("lvNotifications", true)[0];
-                Label vHeader = (Label)vForm.Controls.Find("lblHeader", true)[0];
-                Pump(() => vList.Items.Count > 0, "notifications not listed");
-
-                int vUnread = SdLib.Instance.GetNotReadCount();
-                ListViewItem vItem = vList.Items.Cast<ListViewItem>().FirstOrDefault(i => ((Notification)((OLVListItem)i).RowObject).Status == NotificationStatus.Unread);
-                if (vItem == null)
-                    return;
-                vItem.Selected = true;
-                string vExpected = string.Format("{0} unread", vUnread - 1);
-                Pump(() => vHeader.Text.Contains(vExpected), "unread count not lowered");
-
-                Assert.Equal(vUnread - 1, SdLib.Instance.GetNotReadCount());
-                vForm.Close();
-            }
-        }
-
         /// <summary>
         /// Job 14: a PDF and a JPG added in the attachment form for a server request; the attachment is saved,
         /// reopened from the Attachments folder and sent, and both files reach the service.
@@ -186,7 +159,7 @@ namespace LorraVan.Tests
             }
 
             Request vSaved = null;
-            Pump(() => (vSaved = SdLib.Instance.GetRequests(vAttachments).ToArray().FirstOrDefault(r => r.Identifier == vRequest.Identifier)) != null, "attachment not listed");
+            ServiceFixture.Pump(() => (vSaved = SdLib.Instance.GetRequests(vAttachments).ToArray().FirstOrDefault(r => r.Identifier == vRequest.Identifier)) != null, "attachment not listed");
             SdLib.Instance.StartTransmitThread();
             try
             {
@@ -198,7 +171,7 @@ namespace LorraVan.Tests
                     vSend.PerformClick();
                 }
                 string vUploads = Path.Combine(_service.DataFolder, "uploads", "RequestDocument", "1001");
-                Pump(() => vFiles.All(f => File.Exists(Path.Combine(vUploads, Path.GetFileName(f)))), "documents not uploaded");
+                ServiceFixture.Pump(() => vFiles.All(f => File.Exists(Path.Combine(vUploads, Path.GetFileName(f)))), "documents not uploaded");
             }
             finally
             {
@@ -210,20 +183,6 @@ namespace LorraVan.Tests
         private static ToolStripButton FormButton(AttachmentPropertiesForm aForm, string aName)
         {
             return (ToolStripButton)typeof(AttachmentPropertiesForm).GetField(aName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(aForm);
-        }
-
-        /// <summary>
-        /// Runs the form's messages until aCondition holds (answers arrive through BeginInvoke).
-        /// </summary>
-        private static void Pump(Func<bool> aCondition, string aMessage)
-        {
-            DateTime vUntil = DateTime.Now.AddSeconds(30);
-            while (!aCondition())
-            {
-                Assert.True(DateTime.Now < vUntil, aMessage);
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(50);
-            }
         }
     }
 }

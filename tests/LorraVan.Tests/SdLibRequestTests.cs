@@ -9,7 +9,7 @@ using Xunit;
 namespace LorraVan.Tests
 {
     /// <summary>
-    /// Requests, transmission, search, add-infos, notifications and fingerprint capture through
+    /// Requests, transmission, search, add-infos and fingerprint capture through
     /// SdLib.Instance against the stand-in service.
     /// </summary>
     [Collection("Service")]
@@ -313,50 +313,6 @@ namespace LorraVan.Tests
                 }
             }
             Assert.Equal(AddInfoStatus.Transmitted, SdLib.Instance.GetAddInfos().First(a => a.AddInfoKey == vKey).Status);
-        }
-
-        [Fact]
-        public void ReadNotificationLowersUnreadCount()
-        {
-            SdLib.GetNotificationsAsyncEventArgs vResult = null;
-            using (ManualResetEvent vDone = new ManualResetEvent(false))
-            {
-                SdLib.GetNotificationsAsyncCompletedDelegate vHandler = e => { vResult = e; vDone.Set(); };
-                SdLib.Instance.GetNotificationsAsyncCompleted += vHandler;
-                try
-                {
-                    SdLib.Instance.GetNotificationsAsync(null);
-                    Assert.True(vDone.WaitOne(TimeSpan.FromSeconds(30)), "GetNotificationsAsyncCompleted not raised");
-                }
-                finally
-                {
-                    SdLib.Instance.GetNotificationsAsyncCompleted -= vHandler;
-                }
-            }
-            Assert.Null(vResult.Error);
-            int vUnread = SdLib.Instance.GetNotReadCount();
-            Assert.Equal(vResult.Result.Count(n => n.Status == NotificationStatus.Unread), vUnread);
-            Notification vNotification = vResult.Result.FirstOrDefault(n => n.Status == NotificationStatus.Unread);
-            if (vNotification == null)
-                return;
-
-            Exception vError = null;
-            using (ManualResetEvent vDone = new ManualResetEvent(false))
-            {
-                SdLib.PutNotificationCompleteDelegate vHandler = e => { vError = e.Error; vDone.Set(); };
-                SdLib.Instance.PutNotificationCompleted += vHandler;
-                try
-                {
-                    SdLib.Instance.SetNotificationStatus(vNotification, NotificationStatus.Read);
-                    Assert.True(vDone.WaitOne(TimeSpan.FromSeconds(30)), "PutNotificationCompleted not raised");
-                }
-                finally
-                {
-                    SdLib.Instance.PutNotificationCompleted -= vHandler;
-                }
-            }
-            Assert.Null(vError);
-            Assert.Equal(vUnread - 1, SdLib.Instance.GetNotReadCount());
         }
     }
 }

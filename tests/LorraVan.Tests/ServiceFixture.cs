@@ -182,6 +182,19 @@ namespace LorraVan.Tests
             return vLocation;
         }
 
+        /// <summary>
+        /// Runs the form's messages until aCondition holds (answers arrive through BeginInvoke).
+        /// </summary>
+        public static void Pump(Func<bool> aCondition, string aMessage)
+        {
+            DateTime vUntil = DateTime.Now.AddSeconds(30);
+            while (!aCondition())
+            {
+                Assert.True(DateTime.Now < vUntil, aMessage);
+                System.Windows.Forms.Application.DoEvents();
+                Thread.Sleep(50);
+            }
+        }
         #endregion
 
         public void Dispose()
