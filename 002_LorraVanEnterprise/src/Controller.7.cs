@@ -288,15 +288,20 @@ namespace LorraVan.Enterprise
         }
 
         /// <summary>
-        /// Copies the request's file to the temp folder and returns the copy's path.
+        /// Copies the request's file, with the store of its documents beside it, to the temp folder
+        /// and returns the copies' paths, the request's file first.
         /// </summary>
-        public string CopyToTempFolder(Request aRequest)
+        public string[] CopyToTempFolder(Request aRequest)
         {
-            string vSource = SdLib.Instance.GetRequestFileName(aRequest);
             Directory.CreateDirectory(TempFolder);
-            string vTarget = Path.Combine(TempFolder, Path.GetFileName(vSource));
-            File.Copy(vSource, vTarget, true);
-            return vTarget;
+            List<string> vTargets = new List<string>();
+            foreach (string vSource in SdLib.Instance.GetRequestFiles(aRequest))
+            {
+                string vTarget = Path.Combine(TempFolder, Path.GetFileName(vSource));
+                File.Copy(vSource, vTarget, true);
+                vTargets.Add(vTarget);
+            }
+            return vTargets.ToArray();
         }
 
         /// <summary>

@@ -8,7 +8,7 @@ namespace LorraVan.SDLib
 	/// </summary>
 	public class InputGroup
 	{
-        private LorraVan.Business.InputGroup _inputGroup = new LorraVan.Business.InputGroup();
+        internal LorraVan.Business.InputGroup _inputGroup = new LorraVan.Business.InputGroup();
         private InputAttributeList _inputAttributeList = new InputAttributeList();
 
         public InputGroup(LorraVan.Business.InputGroup aInputGroup)

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Text;
-using System.Text.RegularExpressions;
 using System.Collections.Generic;
 using LorraVan.Support;
 using LorraVan.Business;
@@ -405,48 +404,7 @@ namespace LorraVan.SDLib
       /// </summary>
       public bool ValidateItemInputLine(InputGroup aInputGroup, ItemInputLine aItemInputLine)
       {
-         foreach (InputAttribute vInputAttribute in aInputGroup.InputAttributeList)
-         {
-            ItemAttribute vItemAttribute = aItemInputLine.ItemAttributeList.Find(c => c.SystemCode == vInputAttribute.Code);
-            string vValue = vItemAttribute == null ? null : vItemAttribute.Value;
-
-            if (string.IsNullOrEmpty(vValue) || vValue.Trim().Length == 0)
-            {
-               if (vInputAttribute.Required)
-                  return false;
-               continue;
-            }
-            if (vInputAttribute.MinLength > 0 && vValue.Trim().Length < vInputAttribute.MinLength)
-               return false;
-            if (!ValidateFieldValue(vInputAttribute.DataType, vValue))
-               return false;
-            if (!string.IsNullOrEmpty(vInputAttribute.CustomRegEx) && !Regex.IsMatch(vValue, vInputAttribute.CustomRegEx))
-               return false;
-         }
-         return true;
-      }
-
-      private bool ValidateFieldValue(FieldType aFieldType, string aValue)
-      {
-         decimal vNumber;
-         DateTime vDate;
-         switch (aFieldType)
-         {
-            case FieldType.Integer:
-               long vInteger;
-               return long.TryParse(aValue.Trim(), out vInteger);
-            case FieldType.Float:
-            case FieldType.Currency:
-            case FieldType.Percent:
-               return decimal.TryParse(aValue.Trim().TrimEnd('%'), out vNumber);
-            case FieldType.Date:
-               return DateTime.TryParse(aValue.Trim(), out vDate);
-            case FieldType.Boolean:
-               string vBool = aValue.Trim().ToLower();
-               return vBool == "true" || vBool == "false" || vBool == "yes" || vBool == "no" || vBool == "1" || vBool == "0";
-            default:
-               return true;
-         }
+         return new RequestMethods().ValidateItemInputLine(aInputGroup._inputGroup, aItemInputLine._itemInputLine);
       }
 
       /// <summary>
@@ -589,6 +547,16 @@ namespace LorraVan.SDLib
       public string GetRequestFileName(Request aRequest)
       {
          return GetFileName(aRequest);
+      }
+
+      /// <summary>
+      /// The files that hold a saved request: its .kso/.ksd file and, when it has documents, the
+      /// store that keeps them beside it.
+      /// </summary>
+      public string[] GetRequestFiles(Request aRequest)
+      {
+         string vDocuments = DocumentStore.ContainerName(GetFileName(aRequest));
+         return File.Exists(vDocuments) ? new string[] { GetFileName(aRequest), vDocuments } : new string[] { GetFileName(aRequest) };
       }
 
       private static string GetFileName(Request aRequest)

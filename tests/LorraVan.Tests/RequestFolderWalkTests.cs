@@ -1,8 +1,10 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using LorraVan.Enterprise.Forms;
 using LorraVan.SDLib;
+using LorraVan.Enterprise;
 using Xunit;
 
 namespace LorraVan.Tests
@@ -47,6 +49,24 @@ namespace LorraVan.Tests
             Thread.Sleep(2000);
 
             Assert.Empty(SdLib.Instance.GetRequests(vDrafts));
+        }
+
+        [Fact]
+        public void MailedCopyOpensWithItsDocument()
+        {
+            Request vRequest = SdLib.Instance.CreateRequest(_location);
+            SdLib.Instance.SaveRequest(vRequest, null);
+            string vPdf = Path.Combine(_dataFolder, "id.pdf");
+            File.WriteAllText(vPdf, "%PDF-1.4");
+            vRequest.AddDocument("id.pdf", vPdf);
+
+            // The mail client keeps each attachment under its name in the message's own folder.
+            string vMail = Directory.CreateDirectory(Path.Combine(_dataFolder, "Mail")).FullName;
+            string[] vCopies = Controller.Instance.CopyToTempFolder(vRequest);
+            foreach (string vCopy in vCopies)
+                File.Copy(vCopy, Path.Combine(vMail, Path.GetFileName(vCopy)));
+
+            Assert.Equal(new[] { "id.pdf" }, SdLib.Instance.OpenFileRequest(Path.Combine(vMail, Path.GetFileName(vCopies[0]))).Documents);
         }
 
         [Fact]

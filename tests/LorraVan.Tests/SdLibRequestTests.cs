@@ -251,7 +251,7 @@ namespace LorraVan.Tests
         }
 
         [Fact]
-        public void ItemInputLineFailsOnPatternAndRequiredValue()
+        public void ItemInputLineAndItemStatusFailOnPatternAndRequiredValue()
         {
             Item vItem = Item.Create(SdLib.Instance.GetItemTypes().Find(t => t.Code == "IDV"));
             InputGroup vGroup = vItem.InputGroupList[0];
@@ -261,9 +261,11 @@ namespace LorraVan.Tests
             ItemAttribute vIdNumber = vLine.AddAttribute(vGroup.InputAttributeList.Find(a => a.Code == "IDNO"));
             vIdNumber.Value = "80010150090AB";
             Assert.False(SdLib.Instance.ValidateItemInputLine(vGroup, vLine));
+            Assert.Equal("Incomplete", vItem.ItemStatus);
 
             vIdNumber.Value = IdNumber;
             Assert.True(SdLib.Instance.ValidateItemInputLine(vGroup, vLine));
+            Assert.Equal("Complete", vItem.ItemStatus);
         }
 
         [Fact]

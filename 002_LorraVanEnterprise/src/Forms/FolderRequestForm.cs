@@ -1019,10 +1019,10 @@ namespace LorraVan.Enterprise.Forms
             foreach (OLVListItem vItem in lvRequest.SelectedItems)
             {
                 Request vSelectedRequest = vItem.RowObject as Request;
-                // Each selected request is copied to a temporary file, and that copy is what gets
-                // attached.
-                string vFileName = Controller.Instance.CopyToTempFolder(vSelectedRequest);
-                vEmailClient.AddAttachment(vFileName, Path.GetFileName(vFileName));
+                // Each selected request is copied to a temporary file, with the store of its
+                // documents, and those copies are what get attached.
+                foreach (string vFileName in Controller.Instance.CopyToTempFolder(vSelectedRequest))
+                    vEmailClient.AddAttachment(vFileName, Path.GetFileName(vFileName));
             }
 
             StringBuilder vAttachmentBuilder = new StringBuilder();
@@ -1030,9 +1030,8 @@ namespace LorraVan.Enterprise.Forms
                 vAttachmentBuilder.AppendLine(vEmailAttachment.Value);
 
             vEmailClient.Body = string.Format(EmailBodyFormat, vAttachmentBuilder.ToString());
-            // The subject uses the number of attachments collected, not the number of selected
-            // rows.
-            vEmailClient.Subject = string.Format(EmailSubjectFormat, vEmailClient.Attachments.Count);
+            // The subject counts the selected requests, not the document stores attached with them.
+            vEmailClient.Subject = string.Format(EmailSubjectFormat, lvRequest.SelectedItems.Count);
 
             vEmailClient.SendMailPopup();
         }

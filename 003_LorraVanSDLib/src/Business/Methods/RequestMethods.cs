@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Text.RegularExpressions;
 using LorraVan.SDLib;
 
 namespace LorraVan.Business
@@ -240,31 +241,73 @@ namespace LorraVan.Business
 
         /// <summary>
         /// "Incomplete" while a required attribute of the item type has no value on some line of
-        /// its group (or the group has no line), otherwise "Complete".
+        /// its group (or the group has no line) or a line fails ValidateItemInputLine, otherwise
+        /// "Complete".
         /// </summary>
         public string GetItemStatus(Request aRequest, Item aItem)
         {
             foreach (InputGroup vInputGroup in aItem.InputGroupList)
             {
-                List<InputAttribute> vRequired = vInputGroup.InputAttributeList.FindAll(c => c.Required);
-                if (vRequired.Count == 0)
-                    continue;
-
                 ItemInputGroup vItemGroup = aItem.ItemInputGroupList.Find(c => c.MetaInputKey == vInputGroup.MetaInputKey && c.InputGroupKey == vInputGroup.MetaInputGroupKey);
                 if (vItemGroup == null || vItemGroup.InputLineList.Count == 0)
-                    return "Incomplete";
-
-                foreach (ItemInputLine vLine in vItemGroup.InputLineList)
                 {
-                    foreach (InputAttribute vInputAttribute in vRequired)
-                    {
-                        ItemAttribute vAttribute = vLine.ItemAttributeList.Find(c => c.SystemCode == vInputAttribute.Code);
-                        if (vAttribute == null || string.IsNullOrEmpty(vAttribute.Value) || vAttribute.Value.Trim().Length == 0)
-                            return "Incomplete";
-                    }
+                    if (vInputGroup.InputAttributeList.Exists(c => c.Required))
+                        return "Incomplete";
                 }
+                else if (vItemGroup.InputLineList.Exists(c => !ValidateItemInputLine(vInputGroup, c)))
+                    return "Incomplete";
             }
             return "Complete";
+        }
+
+        /// <summary>
+        /// Checks the values of one input line against the attributes of its input group:
+        /// required values, minimum length, data type and custom expression.
+        /// </summary>
+        public bool ValidateItemInputLine(InputGroup aInputGroup, ItemInputLine aItemInputLine)
+        {
+            foreach (InputAttribute vInputAttribute in aInputGroup.InputAttributeList)
+            {
+                ItemAttribute vItemAttribute = aItemInputLine.ItemAttributeList.Find(c => c.SystemCode == vInputAttribute.Code);
+                string vValue = vItemAttribute == null ? null : vItemAttribute.Value;
+
+                if (string.IsNullOrEmpty(vValue) || vValue.Trim().Length == 0)
+                {
+                    if (vInputAttribute.Required)
+                        return false;
+                    continue;
+                }
+                if (vInputAttribute.MinLength > 0 && vValue.Trim().Length < vInputAttribute.MinLength)
+                    return false;
+                if (!ValidateFieldValue(vInputAttribute.DataType, vValue))
+                    return false;
+                if (!string.IsNullOrEmpty(vInputAttribute.CustomRegEx) && !Regex.IsMatch(vValue, vInputAttribute.CustomRegEx))
+                    return false;
+            }
+            return true;
+        }
+
+        private bool ValidateFieldValue(FieldType aFieldType, string aValue)
+        {
+            decimal vNumber;
+            DateTime vDate;
+            switch (aFieldType)
+            {
+                case FieldType.Integer:
+                    long vInteger;
+                    return long.TryParse(aValue.Trim(), out vInteger);
+                case FieldType.Float:
+                case FieldType.Currency:
+                case FieldType.Percent:
+                    return decimal.TryParse(aValue.Trim().TrimEnd('%'), out vNumber);
+                case FieldType.Date:
+                    return DateTime.TryParse(aValue.Trim(), out vDate);
+                case FieldType.Boolean:
+                    string vBool = aValue.Trim().ToLower();
+                    return vBool == "true" || vBool == "false" || vBool == "yes" || vBool == "no" || vBool == "1" || vBool == "0";
+                default:
+                    return true;
+            }
         }
         #endregion
 
