@@ -140,8 +140,7 @@ namespace LorraVan.Enterprise
         /// existing options file, options (defaults on a first start), auto-complete history, the
         /// library, log files older than the options keep, web URL and proxy, locations (the
         /// default one on a first start), the notifications fetch after an online login and the
-        /// connection check. False when an upgrade failed
-        /// and the program must not start.
+        /// connection check. False when an upgrade failed and the program must not start.
         /// </summary>
         internal bool InitializeController()
         {
