@@ -122,19 +122,13 @@ namespace LorraVan.Tests
                     vForm.Show();
                     vForm.Controls.Find("edtSurname", true)[0].Text = "Smith";
                     ((Button)vForm.Controls.Find("btnSearch", true)[0]).PerformClick();
-                    DateTime vUntil = DateTime.Now.AddSeconds(60);
-                    while (vShown == null && DateTime.Now < vUntil)
-                    {
-                        Application.DoEvents();
-                        Thread.Sleep(50);
-                    }
+                    ServiceFixture.Pump(() => vShown != null, "the failed search did not reach Application.ThreadException");
                 }
             }
             finally
             {
                 Application.ThreadException -= vHandler;
             }
-            Assert.NotNull(vShown);
         }
     }
 }
