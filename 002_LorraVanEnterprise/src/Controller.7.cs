@@ -1137,7 +1137,11 @@ namespace LorraVan.Enterprise
                 vRequest.Surname = aFingerPrintHost.FingerPrintHostSurname;
                 vRequest.FirstNames = aFingerPrintHost.FingerPrintHostName;
                 vRequest.MaidenName = aFingerPrintHost.FingerPrintHostMaiden;
-                vRequest.IdNumber = aFingerPrintHost.FingerPrintHostIdNumber;
+                // The hosted print's static information says whether its number is an ID number ("0") or a passport.
+                if (SdLib.Instance.CreateFingerRequest(aFingerPrintHost.FingerPrintHostStaticInfo, false, false).IdentifierType == "0")
+                    vRequest.IdNumber = aFingerPrintHost.FingerPrintHostIdNumber;
+                else
+                    vRequest.Passport = aFingerPrintHost.FingerPrintHostIdNumber;
                 NewRequestForm(vRequest).Show();
             }
         }

@@ -50,7 +50,6 @@ namespace LorraVan.SDLib
         tsTransmitted = Transmitted,
         Draft = Incomplete,
         Unsent = Incomplete,
-        New = Incomplete,
         Failed = Ready,
         Completed = Transmitted,
         Outbox = Transmitted

@@ -126,40 +126,8 @@ namespace LorraVan.Tests
         [Fact]
         public void AttachmentWithDocumentsIsSavedReopenedAndSent()
         {
-            _service.Connect();
-            SdLib.Instance.Login("agent", "1111", "agent123", false, "5.0.0.0", "LORRAVAN");
-            ServiceFixture.Synchronize();
-            Controller.Instance.CheckOnline();
-            Controller.Instance.OnLoggedIn();
-            string vName = Guid.NewGuid().ToString("N");
-            string[] vFiles = { Path.Combine(_dataFolder, vName + ".pdf"), Path.Combine(_dataFolder, vName + ".jpg") };
-            foreach (string vFile in vFiles)
-                File.WriteAllText(vFile, "document");
-
-            Folder vAttachments = _location.RootFolder.Folders.Attachments;
-            Request vRequest = SdLib.Instance.CreateRequest(_location, LorraVan.Business.RequestType.DocumentUpload);
-            vRequest.SaveFolder = vAttachments;
-            vRequest.RequestKey = 1001;
-            vRequest.ClientKey = 11;
-            using (AttachmentPropertiesForm vForm = new AttachmentPropertiesForm(vRequest))
-            {
-                vForm.Show();
-                AttachmentListViewControl vList = (AttachmentListViewControl)vForm.Controls.Find("lvDocuments", true)[0];
-                MethodInfo vAdd = typeof(AttachmentListViewControl).GetMethod("OnAddAttachment", BindingFlags.NonPublic | BindingFlags.Instance);
-                foreach (string vFile in vFiles)
-                {
-                    AttachmentObject vObject = new AttachmentObject();
-                    vObject.Filename = vFile;
-                    vObject.AttachmentType = AttachmentType.File;
-                    vAdd.Invoke(vList, new object[] { vList, new AttachmentEventArgs(vObject) });
-                }
-                ToolStripButton vSave = FormButton(vForm, "btnSave");
-                Assert.True(vSave.Enabled, "Save is off");
-                vSave.PerformClick();
-            }
-
-            Request vSaved = null;
-            ServiceFixture.Pump(() => (vSaved = SdLib.Instance.GetRequests(vAttachments).ToArray().FirstOrDefault(r => r.Identifier == vRequest.Identifier)) != null, "attachment not listed");
+            string[] vFiles = LogInWithDocuments(".pdf", ".jpg");
+            Request vSaved = SaveNewAttachment(vFiles);
             SdLib.Instance.StartTransmitThread();
             try
             {
@@ -178,6 +146,110 @@ namespace LorraVan.Tests
                 SdLib.Instance.StopTransmitThread();
                 Controller.Instance.OnLoggedOut();
             }
+        }
+
+        /// <summary>
+        /// A saved attachment that is changed and closed asks to save it, and Yes saves it instead of discarding
+        /// it as one never saved.
+        /// </summary>
+        [Fact]
+        public void ChangedSavedAttachmentClosedWithYesIsSavedNotDiscarded()
+        {
+            string[] vFiles = LogInWithDocuments(".pdf", ".png");
+            try
+            {
+                Request vSaved = SaveNewAttachment(new[] { vFiles[0] });
+                AttachmentPropertiesForm vForm = new AttachmentPropertiesForm(vSaved);
+                vForm.Show();
+                AddDocument(vForm, vFiles[1]);
+                using (AnswerMessageWith("Yes"))
+                    vForm.Close();
+
+                Assert.True(vForm.IsDisposed, "the form stayed open");
+                Request vReopened = SdLib.Instance.OpenFileRequest(SdLib.Instance.GetRequestFileName(vSaved));
+                Assert.Equal(2, vReopened.Documents.Length);
+            }
+            finally
+            {
+                Controller.Instance.OnLoggedOut();
+            }
+        }
+
+        /// <summary>
+        /// Logs in to the stand-in service as the agent and writes a document file for each extension.
+        /// </summary>
+        private string[] LogInWithDocuments(params string[] aExtensions)
+        {
+            _service.Connect();
+            SdLib.Instance.Login("agent", "1111", "agent123", false, "5.0.0.0", "LORRAVAN");
+            ServiceFixture.Synchronize();
+            Controller.Instance.CheckOnline();
+            Controller.Instance.OnLoggedIn();
+            string vName = Guid.NewGuid().ToString("N");
+            string[] vFiles = aExtensions.Select(x => Path.Combine(_dataFolder, vName + x)).ToArray();
+            foreach (string vFile in vFiles)
+                File.WriteAllText(vFile, "document");
+            return vFiles;
+        }
+
+        /// <summary>
+        /// A new attachment for server request 1001 with aFiles added and saved in the attachment form, as
+        /// listed in the Attachments folder afterwards.
+        /// </summary>
+        private Request SaveNewAttachment(string[] aFiles)
+        {
+            Folder vAttachments = _location.RootFolder.Folders.Attachments;
+            Request vRequest = SdLib.Instance.CreateRequest(_location, LorraVan.Business.RequestType.DocumentUpload);
+            vRequest.SaveFolder = vAttachments;
+            vRequest.RequestKey = 1001;
+            vRequest.ClientKey = 11;
+            using (AttachmentPropertiesForm vForm = new AttachmentPropertiesForm(vRequest))
+            {
+                vForm.Show();
+                foreach (string vFile in aFiles)
+                    AddDocument(vForm, vFile);
+                ToolStripButton vSave = FormButton(vForm, "btnSave");
+                Assert.True(vSave.Enabled, "Save is off");
+                vSave.PerformClick();
+            }
+
+            Request vSaved = null;
+            ServiceFixture.Pump(() => (vSaved = SdLib.Instance.GetRequests(vAttachments).ToArray().FirstOrDefault(r => r.Identifier == vRequest.Identifier)) != null, "attachment not listed");
+            return vSaved;
+        }
+
+        /// <summary>
+        /// Adds aFile to the form's document list as the list's Add Document does.
+        /// </summary>
+        private static void AddDocument(AttachmentPropertiesForm aForm, string aFile)
+        {
+            AttachmentListViewControl vList = (AttachmentListViewControl)aForm.Controls.Find("lvDocuments", true)[0];
+            AttachmentObject vObject = new AttachmentObject();
+            vObject.Filename = aFile;
+            vObject.AttachmentType = AttachmentType.File;
+            typeof(AttachmentListViewControl).GetMethod("OnAddAttachment", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(vList, new object[] { vList, new AttachmentEventArgs(vObject) });
+        }
+
+        /// <summary>
+        /// Presses aButton in the next message box shown on this thread (its dialog loop runs the timer).
+        /// </summary>
+        private static IDisposable AnswerMessageWith(string aButton)
+        {
+            Timer vTimer = new Timer();
+            vTimer.Interval = 200;
+            vTimer.Tick += delegate
+            {
+                foreach (Form vForm in Application.OpenForms.Cast<Form>().ToList())
+                    foreach (Button vButton in vForm.Controls.OfType<Button>().Where(b => b.Text.Replace("&", "") == aButton))
+                    {
+                        vTimer.Stop();
+                        vButton.PerformClick();
+                        return;
+                    }
+            };
+            vTimer.Start();
+            return vTimer;
         }
 
         private static ToolStripButton FormButton(AttachmentPropertiesForm aForm, string aName)

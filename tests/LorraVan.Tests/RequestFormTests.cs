@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using LorraVan.Components;
@@ -139,6 +140,46 @@ namespace LorraVan.Tests
             finally
             {
                 vReopened.Close();
+            }
+        }
+
+        /// <summary>
+        /// Job 18: a request made from a print hosted under a passport has the passport in Passport, as the
+        /// print's static information types it, and no ID number.
+        /// </summary>
+        [Fact]
+        public void RequestFromAPassportHostedPrintHasThePassport()
+        {
+            LorraVan.Business.FingerPrintHost vHost = new LorraVan.Business.FingerPrintHost();
+            vHost.FingerPrintHostSurname = "Dlamini";
+            vHost.FingerPrintHostName = "Sipho";
+            vHost.FingerPrintHostIdNumber = "M00417325";
+            vHost.FingerPrintHostStaticInfo = "<AFISRequest><Surname>Dlamini</Surname><Identifier>M00417325</Identifier><IdentifierType>1</IdentifierType></AFISRequest>";
+
+            // Controller.Run makes the main window, over which the request form is placed.
+            FieldInfo vMainForm = typeof(Controller).GetField("_mainForm", Private);
+            using (Form vMain = new Form())
+            {
+                vMainForm.SetValue(Controller.Instance, vMain);
+                try
+                {
+                    Controller.Instance.NewRequestFromFinger(vMain, new FingerPrintHost(vHost));
+                }
+                finally
+                {
+                    vMainForm.SetValue(Controller.Instance, null);
+                }
+            }
+
+            RequestForm vForm = Application.OpenForms.OfType<RequestForm>().Single();
+            try
+            {
+                Assert.Equal("M00417325", Get<TextBox>(vForm, "edtPassport").Text);
+                Assert.Equal("", Get<TextBox>(vForm, "edtIdNumber").Text);
+            }
+            finally
+            {
+                vForm.Dispose();
             }
         }
 

@@ -362,7 +362,7 @@ namespace LorraVan.Enterprise.Forms
 
         // A New request has never been saved, so choosing Yes deletes the whole request instead of
         // keeping a partial one. Choosing No keeps the form open.
-        if (Request.TransmitStatus == TransmitStatus.New)
+        if (Request.State == RequestState.New)
         {
           result = MessageBox.Show("This attachment request is in an incomplete state and will be discarded. Do you wish to continue?", "LorraVan", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
           if (result == DialogResult.Yes)

@@ -950,6 +950,8 @@ namespace LorraVan.Enterprise.Forms
 
         private void btnHostFingerPrint_Click(object sender, EventArgs e)
         {
+            // The search reads the ID number or passport now on screen.
+            UpdateRequest();
             LinkHostedFingerprint();
         }
 
