@@ -809,30 +809,8 @@ namespace LorraVan.Enterprise
         /// </summary>
         public void ViewClientProperties(Control aParentControl, int aClientKey)
         {
-            using (new CursorHandler())
-            {
-                if (!IsLoggedIn)
-                {
-                    ShowInfoMessage("Please Login before accessing LORRANIA Online.", MainForm);
-                    return;
-                }
-
-                ReportForm vReportForm = new ReportForm(ReportFormat.Html);
-                vReportForm.Text = "Client Properties";
-                if (aParentControl != null)
-                    FormUtilities.ReparentForm(aParentControl, vReportForm, true);
-                else
-                {
-                    int vHCenter = MainForm.Left + (MainForm.Width / 2);
-                    int vVCenter = MainForm.Top + (MainForm.Height / 2);
-                    vReportForm.Left = vHCenter - (vReportForm.Width / 2);
-                    vReportForm.Top = vVCenter - (vReportForm.Height / 2);
-                    vReportForm.Show();
-                    System.Windows.Forms.Application.DoEvents();
-                }
-                // Request key 0 asks for the client's own properties.
-                GetRequestPropertiesAsync(aClientKey, 0, vReportForm.Handle.ToInt32());
-            }
+            // Request key 0 asks for the client's own properties.
+            ViewProperties(aParentControl, "Client Properties", aClientKey, 0);
         }
 
         public void ViewAgents(Form aParentForm)

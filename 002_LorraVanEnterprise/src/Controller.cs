@@ -659,6 +659,15 @@ namespace LorraVan.Enterprise
         /// <param name="aRequestKey">The key of the pending enquiry</param>
         public void ViewRequestProperties(Control aParentControl, int aClientKey, int aRequestKey)
         {
+            ViewProperties(aParentControl, "Request Properties", aClientKey, aRequestKey);
+        }
+
+        /// <summary>
+        /// The properties report of a request, or of a client with request key 0, in a report viewer titled
+        /// aTitle inside the parent control, or in its own window when there is no parent.
+        /// </summary>
+        private void ViewProperties(Control aParentControl, string aTitle, int aClientKey, int aRequestKey)
+        {
             using (new CursorHandler())
             {
                 if (!IsLoggedIn)
@@ -668,7 +677,7 @@ namespace LorraVan.Enterprise
                 }
 
                 ReportForm vReportForm = new ReportForm(ReportFormat.Html);
-                vReportForm.Text = "Request Properties";
+                vReportForm.Text = aTitle;
                 if (aParentControl != null)
                     FormUtilities.ReparentForm(aParentControl, vReportForm, true);
                 else
