@@ -736,7 +736,7 @@ namespace LorraVan.Components
                 // Return is always suppressed, including when no suggestion is selected, so the
                 // TextBox never receives Enter.
                 e.SuppressKeyPress = true;
-                if (this._listBox.SelectedItem != null)
+                if (this._listBox.Visible && this._listBox.SelectedItem != null)
                 {
                     Entity tokenEntity  = this.GetEntity(this.SelectionStart);
                     if (tokenEntity == null)
