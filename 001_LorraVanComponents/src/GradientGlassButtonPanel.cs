@@ -65,6 +65,7 @@ namespace LorraVan.Components
 		/// </summary>
 		protected override void OnResize(EventArgs eventargs) 
 		{
+			base.OnResize(eventargs);
 			Invalidate();
 		}
 
@@ -196,6 +197,9 @@ namespace LorraVan.Components
 			if (aButton == null)
 				throw new System.ArgumentNullException("aButton");
 
+			int index = Buttons.IndexOf(aButton);
+			if (index != -1)
+				itemButtons.DropDownItems.RemoveAt(index);
 			Buttons.Remove(aButton);
 			Controls.Remove(aButton);
 			aButton.ButtonStateChanged -= new GradientGlassButton.ButtonStateChange(GradientButtonContainer_ButtonStateChanged);
