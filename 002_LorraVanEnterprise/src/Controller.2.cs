@@ -267,7 +267,7 @@ namespace LorraVan.Enterprise
 			{
 				foreach (Item i in aRequest.Items)
 				{
-					if (aItem.ItemTypeCategoryKey == i.ItemTypeCategoryKey && aItem.ItemTypeTypeKey == i.ItemTypeCopyAskType)
+					if (aItem.ItemTypeCategoryKey == i.ItemTypeCategoryKey && i.ItemTypeTypeKey == aItem.ItemTypeCopyAskType)
 					{
 						// Builds a new ItemInputGroupList from the source list rather than sharing
 						// the same list object between the two items.
