@@ -229,6 +229,7 @@ namespace LorraVan.Enterprise.Forms
                 new Controller.GetAddInfosCompletedDelegate(Instance_GetAddInfosCompleted);
             Controller.Instance.GetAddInfosStarted -=
                 new Controller.GetAddInfosStartedDelegate(Instance_GetAddInfosStarted);
+            SdLib.Instance.AddInfoCompleted -= new AddInfoCompleteDelegate(Instance_AddInfoCompleted);
             
         }
 
