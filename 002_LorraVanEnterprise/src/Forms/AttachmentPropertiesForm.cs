@@ -349,6 +349,7 @@ namespace LorraVan.Enterprise.Forms
       SetupSmartAssist();
       UpdateControls(_request);
       UpdateStatusBar();
+      HookEvents();
     }
 
     /// <summary>
@@ -401,6 +402,7 @@ namespace LorraVan.Enterprise.Forms
 
     private void AttachmentPropertiesForm_FormClosed(object sender, FormClosedEventArgs e)
     {
+      UnHookEvents();
       if (!_readonly)
         Controller.Instance.CloseRequest(_request);
     }
