@@ -201,7 +201,7 @@ namespace LorraVan.Enterprise.Forms
                             cb.Text = vTableValue.Value;
                         }
                         // Found matching code.
-                        else if (vTableValue.Code.Trim().ToLower() == vField.Value.Trim().ToLower())
+                        else if (vField.Value != null && vTableValue.Code.Trim().ToLower() == vField.Value.Trim().ToLower())
                         {
                             cb.Text = vTableValue.Value;
                             selectCount++;
