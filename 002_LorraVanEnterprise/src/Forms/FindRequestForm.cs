@@ -255,11 +255,11 @@ namespace LorraVan.Enterprise.Forms
         private void SendAttachment()
         {
             // grab the selected row and display it
-            ListViewItem item = lvRequest.FocusedItem;
+            var item = lvRequest.FocusedItem as OLVListItem;
             if (item == null)
                 return;
 
-            ReportRequest request = bindingRequestList.Current as ReportRequest;
+            ReportRequest request = item.RowObject as ReportRequest;
 
             Controller.Instance.NewDocumentRequest(request, SdLib.Instance.CurrentLocation.RootFolder.Folders.Attachments);
         }
