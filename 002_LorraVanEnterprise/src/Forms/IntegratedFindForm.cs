@@ -105,6 +105,9 @@ namespace LorraVan.Enterprise.Forms
 
         private void _getPersonsBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // A worker replaced by a newer search leaves the current results and handlers alone.
+            if (!ReferenceEquals(sender, _getPersonsBackgroundWorker))
+                return;
             if (!e.Cancelled && e.Error == null)
             {
                 // The handlers are unhooked only on success; a worker that ends with an error or
