@@ -228,8 +228,8 @@ namespace LorraVan.Enterprise.Forms
 
             // Removes the line from the working copy only. Nothing reaches the item until OK is
             // pressed.
-            ItemInputGroup itemInputGroup = _itemInputGroupList.Find(delegate(ItemInputGroup item) { return item.InputGroupKey == inputGroup.InputGroupKey; });
             ItemInputLine itemInputLine = (ItemInputLine)lvi.Tag;
+            ItemInputGroup itemInputGroup = _itemInputGroupList.Find(delegate(ItemInputGroup item) { return item.ItemInputLineList.Contains(itemInputLine); });
             itemInputGroup.RemoveLine(itemInputLine);
 
             //If this is the only item left in the group the display an empty line
