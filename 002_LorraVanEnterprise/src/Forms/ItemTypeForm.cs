@@ -69,8 +69,11 @@ namespace LorraVan.Enterprise.Forms
                 if ((e.Object as ItemTypeList).Count == 1) lblItemTypeHeader.Text = String.Format("{0} Item listed.", (e.Object as ItemTypeList).Count);
                 else lblItemTypeHeader.Text = String.Format("{0} Items listed.", (e.Object as ItemTypeList).Count);
                 _itemTypes = e.Object as ItemTypeList;
-                PopulateDropdowns(true,-1);
-                RefreshListView();
+                if (_itemTypes.Count > 0)
+                {
+                    PopulateDropdowns(true,-1);
+                    RefreshListView();
+                }
             }
         }
 
