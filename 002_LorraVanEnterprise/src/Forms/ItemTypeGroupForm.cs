@@ -18,7 +18,7 @@ namespace LorraVan.Enterprise.Forms
         public ItemTypeGroupForm(LorraVan.SDLib.ItemTypeGroup aItemTypeGroup) : base()
         {
             InitializeComponent();
-            this._itemTypeGroup = aItemTypeGroup;
+            this.ItemTypeGroup = aItemTypeGroup;
         }
 
         public ItemTypeGroupForm() : base()
