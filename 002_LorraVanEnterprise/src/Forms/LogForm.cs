@@ -45,6 +45,10 @@ namespace LorraVan.Enterprise.Forms
 		/// </summary>
 		private void btnCopy_Click(object sender, System.EventArgs e)
 		{
+			if (String.IsNullOrEmpty(edtLogs.Text))
+			{
+				return;
+			}
 			Clipboard.SetText(edtLogs.Text, TextDataFormat.Text);
 		}
 		/// <summary>
