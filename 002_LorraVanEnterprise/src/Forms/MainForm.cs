@@ -1802,9 +1802,12 @@ namespace LorraVan.Enterprise.Forms
             }
             else if (FileDataObject.IsValid(e.Data))
             {
-                // When the target is not a folder, the effect is left as DragEnter set it.
+                // When the target is not a folder, the drop is refused.
                 if (!(n.Tag is Folder))
+                {
+                    e.Effect = DragDropEffects.None;
                     return;
+                }
 
                 if ((n.Tag as Folder).BaseType != FolderType.Fingerprint)
                 {
