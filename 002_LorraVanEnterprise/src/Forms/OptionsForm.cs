@@ -46,7 +46,21 @@ namespace LorraVan.Enterprise.Forms {
 					return false;
 				}
 			}
+			if (!IsPortValid(edtWebServicePort.Text) || !IsPortValid(edtTestWebServicePort.Text)) {
+				MessageBox.Show("Web Service Port must be a number.");
+				return false;
+			}
+
+			if (!IsPortValid(edtProxyPort.Text)) {
+				MessageBox.Show("Proxy Port must be a number.");
+				return false;
+			}
 			return true;
+		}
+
+		private static bool IsPortValid(string aText) {
+			int port;
+			return string.IsNullOrEmpty(aText) || int.TryParse(aText, out port);
 		}
 
 		private void UpdateOptions() {
