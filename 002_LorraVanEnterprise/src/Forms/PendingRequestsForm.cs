@@ -231,10 +231,10 @@ namespace LorraVan.Enterprise.Forms
 
         private void SendAttachment()
         {
-            var item = lvRequest.FocusedItem;
+            var item = lvRequest.FocusedItem as OLVListItem;
             if (item == null) return;
 
-            var request = bindingRequestList.Current as ReportRequest;
+            var request = item.RowObject as ReportRequest;
             Controller.Instance.NewDocumentRequest(request, SdLib.Instance.CurrentLocation.RootFolder.Folders.Attachments);
         }
 
