@@ -97,6 +97,10 @@ namespace LorraVan.Tests
             vRequest.AddItem(IdentityItem("8503125009087"));
 
             RequestForm vForm = ShowForm(vRequest);
+            // Save and New on a request that cannot be saved yet keeps it open with its item.
+            Click(vForm, "btnSaveAndNew_ButtonClick");
+            Assert.Same(vRequest, vForm.Request);
+            Assert.NotEqual("Request Saved  ", Get<ToolStripStatusLabel>(vForm, "lblStatus").Text);
             Get<TextBox>(vForm, "edtSurname").Text = "Mokoena";
             Get<TextBox>(vForm, "edtFirstName").Text = "Thabo";
             Get<TextBox>(vForm, "edtIdNumber").Text = "8503125009087";

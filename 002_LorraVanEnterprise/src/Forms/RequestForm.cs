@@ -106,9 +106,9 @@ namespace LorraVan.Enterprise.Forms
 
             // Ignores a second capture request within 2000 ms of the last one, so a double click
             // or repeated button press cannot start two captures. Environment.TickCount wraps
-            // after about 24.9 days of uptime and goes negative; the sum and the comparison use
-            // plain int arithmetic.
-            if (_captureFingerprintTickCount + 2000 > Environment.TickCount)
+            // after about 24.9 days of uptime and goes negative; the elapsed time is taken as an
+            // unsigned difference so the wrap does not affect it.
+            if (unchecked((uint)(Environment.TickCount - _captureFingerprintTickCount)) < 2000)
                 return;
 
             // The time is stamped before the capture starts, so the 2000 ms window counts from the
@@ -153,7 +153,7 @@ namespace LorraVan.Enterprise.Forms
                     return;
                 Item item = lvItems.SelectedItem.Tag as Item;
                 Request.DeleteItem(item);
-                lvItems.FocusedItem.Remove();
+                lvItems.SelectedItem.Remove();
                 RequestDirty = true;
 
                 // Once the last item is gone, the group state is reset, so a forced-group user has
@@ -237,20 +237,20 @@ namespace LorraVan.Enterprise.Forms
         {
             UpdateRequest();
             // ValidateSubmit is run for its side effects on the request before saving; its result
-            // is ignored here. The status label reads "Request Saved" even when ValidateSave
-            // failed and nothing was saved.
+            // is ignored here. The status label reads "Request Saved" only when ValidateSave
+            // passed and the request was saved.
             if (SdLib.Instance.ValidateSave(Request, new List<string>()))
             {
                 SdLib.Instance.ValidateSubmit(Request, new List<string>());
                 Controller.Instance.SaveRequest(Request);
                 RequestDirty = false;
+                lblStatus.Text = "Request Saved  ";
+                lblStatus.Image = null;
             }
             else
             {
                 UpdateControls();
             }
-            lblStatus.Text = "Request Saved  ";
-            lblStatus.Image = null;
         }
 
         private void mnuItmClose_Click(object sender, EventArgs e)
@@ -577,6 +577,9 @@ namespace LorraVan.Enterprise.Forms
             try
             {
                 btnSave_Click(this, new EventArgs());
+
+                if (!SdLib.Instance.ValidateSave(Request, new List<string>()))
+                    return;
 
                 if (chkCopyCandidate.Checked || ckhCopyClient.Checked)
                     SaveAndNewCopy();
