@@ -26,12 +26,12 @@ namespace LorraVan.Enterprise.Support
 			// The subject part is always written, even when empty, so the body can always be
 			// joined with '&' after the '?'.
 			if (message.Subject.ToString() != String.Empty)
-				sb.AppendFormat("?subject={0}", message.Subject);
+				sb.AppendFormat("?subject={0}", Uri.EscapeDataString(message.Subject));
 			else
 				sb.AppendFormat("?subject={0}", "");
 
 			if (message.Body.ToString() != String.Empty)
-				sb.AppendFormat("&body={0}", message.Body);
+				sb.AppendFormat("&body={0}", Uri.EscapeDataString(message.Body));
 
 			Process.Start(sb.ToString());
 
