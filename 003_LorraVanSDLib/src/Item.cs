@@ -178,10 +178,10 @@ namespace LorraVan.SDLib
                             foreach (ItemInputLine vItemInputLine in vItemInputGroup.ItemInputLineList)
                             {
                                 ItemAttribute vItemAttr = vItemInputLine.ItemAttributeList.Find(c => c.SystemCode == vInputAttrDependant.Code);
-                                // One entered line without the dependant attribute ends the whole
-                                // check with false, so later lines and groups are not examined.
+                                // An entered line without the dependant attribute is skipped, so
+                                // later lines and groups are still examined.
                                 if (vItemAttr == null)
-                                    return false;
+                                    continue;
 
                                 // " Yes" entered against a DependancyValue of "yes " matches; the
                                 // first match returns true at once.
@@ -247,6 +247,7 @@ namespace LorraVan.SDLib
         public void ClearFields()
         {
             this.ItemInputGroupList.Clear();
+            this._item.ItemInputGroupList.Clear();
         }
 
         public double ItemPrice
