@@ -51,6 +51,7 @@ namespace LorraVan.IntegrationOld
         /// <summary>
         /// XML names are case-sensitive, so both casings are listed.
         /// </summary>
+        [XmlChoiceIdentifier("ValueElementName")]
         [XmlElement("value")]
         [XmlElement("Value")]
         public string Value
@@ -63,6 +64,20 @@ namespace LorraVan.IntegrationOld
             {
                 _value = value;
             }
+        }
+
+        /// <summary>
+        /// Records which casing of the value element was read or is written.
+        /// </summary>
+        [XmlIgnore]
+        public ValueElementNameType ValueElementName = ValueElementNameType.LowerCase;
+
+        public enum ValueElementNameType
+        {
+            [XmlEnum("value")]
+            LowerCase,
+            [XmlEnum("Value")]
+            UpperCase
         }
 
         public string TableKey
