@@ -25,11 +25,20 @@ namespace LorraVan.IntegrationOld
     }
 
     private String _firstNames = "";
+    public enum FirstNamesElement
+    {
+      FirstNames,
+      FirstName
+    }
+
+    [XmlIgnore]
+    public FirstNamesElement FirstNamesChoice = FirstNamesElement.FirstNames;
+
     /// <summary>
     /// Both element names are accepted when deserializing. When serializing, XmlSerializer picks
-    /// the name matching the value's type, and both entries are string, so this pairing may be
-    /// rejected when the serializer is built.
+    /// the name given by FirstNamesChoice, which records the name that was read.
     /// </summary>
+    [XmlChoiceIdentifier("FirstNamesChoice")]
     [XmlElement("FirstName")]
     [XmlElement("FirstNames")]
     public String FirstNames
