@@ -544,6 +544,7 @@ namespace LorraVan.SDLib
                               // same index, keeping list order.
                               folder._requestList[folder._requestList.IndexOf(request)] = temp;
                             }
+                            request = temp;
                           }
                           else
                           {
@@ -558,8 +559,8 @@ namespace LorraVan.SDLib
                               }
                             }
                           }
-                          // Runs for both the replaced and new case; on the replaced path the type
-                          // is set on the old object, not the one now stored in the list.
+                          // Runs for both the replaced and new case, on the object now stored in
+                          // the list.
                           if (Path.GetExtension(fileMessage.Reference) == ".kso")
                             request.RequestType = RequestType.Verification;
                           else
@@ -573,10 +574,11 @@ namespace LorraVan.SDLib
                           if (fingerRequest != null)
                           {
                             FingerRequest temp = SdLib.Instance.OpenFileFingerRequest(fileMessage.Reference);
-                            lock (folder._requestList.SyncRoot)
+                            lock (folder._fingerRequestList.SyncRoot)
                             {
                               folder._fingerRequestList[folder._fingerRequestList.IndexOf(fingerRequest)] = temp;
                             }
+                            fingerRequest = temp;
                           }
                           else
                           {
