@@ -722,8 +722,10 @@ namespace LorraVan.SDLib
       if (vExist) return;
 
 
-      // Only the wrapper list is changed here; the business PrerequisiteGroupList still holds
-      // these groups, so a reload brings them back.
+      // The groups are removed from both the business PrerequisiteGroupList and the wrapper
+      // list, so a reload does not bring them back.
+      this.InternalRequest.PrerequisiteGroupList.RemoveAll(c => c.PrerequisiteTypeList.Exists(x =>
+          x.CategoryKey == aItem.ItemTypeCategoryKey && x.TypeKey == aItem.ItemTypeTypeKey));
       PrerequisiteGroups.RemoveAll(c => c.InternalGroup.PrerequisiteTypeList.Exists(x =>
           x.CategoryKey == aItem.ItemTypeCategoryKey && x.TypeKey == aItem.ItemTypeTypeKey
           ));

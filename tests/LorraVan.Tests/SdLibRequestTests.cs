@@ -137,6 +137,21 @@ namespace LorraVan.Tests
         }
 
         [Fact]
+        public void DeletedItemTakesItsPrerequisitesOutOfTheSavedRequest()
+        {
+            Request vRequest = NewCompleteRequest("Prerequisite");
+            Item vItem = Item.Create(SdLib.Instance.GetItemTypes().Find(t => t.Code == "CRIM"));
+            vRequest.AddItem(vItem);
+            Assert.NotEmpty(vRequest.PrerequisiteGroups);
+            vRequest.DeleteItem(vItem);
+            SdLib.Instance.SaveRequest(vRequest, null);
+
+            Request vSaved = null;
+            WaitUntil(() => (vSaved = FindRequestFile(FolderOf(FolderType.Draft), vRequest.Identifier)) != null, "request not saved in Drafts");
+            Assert.Empty(vSaved.PrerequisiteGroups);
+        }
+
+        [Fact]
         public void FingerprintIsCapturedIntoFingerprintFolder()
         {
             Folder vFolder = _location.RootFolder.Folders.Fingerprints;
