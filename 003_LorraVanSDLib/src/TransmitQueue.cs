@@ -19,13 +19,15 @@ namespace LorraVan.SDLib
 
         #region methods
         /// <summary>
-        /// Creation is outside the lock, so two threads calling this first at the same time can
-        /// each get a separate queue.
+        /// Creation is inside the lock, so all threads share a single queue.
         /// </summary>
         public static TransmitQueue Instance()
         {
-            if (_transmitQueue == null) _transmitQueue = new TransmitQueue();
-            return _transmitQueue;
+            lock (_lock)
+            {
+                if (_transmitQueue == null) _transmitQueue = new TransmitQueue();
+                return _transmitQueue;
+            }
         }       
         public void Push(TransmissionType aType, object aObject, LorraVan.Business.UserLogon aUserLogon, Location aLocation)
         {
