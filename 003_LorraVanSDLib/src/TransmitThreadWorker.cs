@@ -159,10 +159,10 @@ namespace LorraVan.SDLib
                                             // below see its stored state, not the queued copy.
                                             request.InternalRequest = new RequestMethods().GetRequestFromFile(((FileRequest)request.InternalRequest).Filename);                                            
                                             
-                                            // Ready, Submitted and Transmitted all get
+                                            // Ready, Submitted and Sending all get
                                             // resubmitted. On success the status moves to Sent, so
                                             // the block below runs in the same pass.
-                                            if (request.InternalRequest.TransmitStatus == RequestTransmitStatus.Ready || request.InternalRequest.TransmitStatus == RequestTransmitStatus.Submitted || request.InternalRequest.TransmitStatus == RequestTransmitStatus.Transmitted)
+                                            if (request.InternalRequest.TransmitStatus == RequestTransmitStatus.Ready || request.InternalRequest.TransmitStatus == RequestTransmitStatus.Submitted || request.InternalRequest.TransmitStatus == RequestTransmitStatus.Sending)
                                             {
                                                 new RequestMethods().SetSending(request.InternalRequest);
                                                 
@@ -373,9 +373,9 @@ namespace LorraVan.SDLib
                     {
 						SdLib.Instance.OnSendProgress(_currentFile, _numberOfFiles, _percenatgeOfFileComplete, _percentageComplete, ex);
 						// These codes are handled only for AddInfo, which is marked received,
-						// uploaded or cancelled and completed. Other types rethrow out of DoWork,
-						// since the general catch below does not cover this handler; any other
-						// code is swallowed after the progress report.
+						// uploaded or cancelled and completed. Other types keep the error for the
+						// completion report, since the general catch below does not cover this
+						// handler; any other code is swallowed after the progress report.
 						if (ex.Code == -510 || ex.Code == -300 || ex.Code == -310)
                         {
                             // If the file was already sent or cancelled, then do not try send again.
@@ -391,7 +391,7 @@ namespace LorraVan.SDLib
                                 SdLib.Instance.OnAddInfoComplete(addInfo);
                             }
                             else
-                                throw;
+                                lException = ex;
                         }
                     }
                     catch (Exception ex)
