@@ -191,9 +191,9 @@ namespace LorraVan.Enterprise.Forms
 
 		private void SendAttachment()
 		{
-			ListViewItem i = lvRequest.FocusedItem;
+			OLVListItem i = lvRequest.FocusedItem as OLVListItem;
 			if ( i == null ) return;
-			ReportRequest request = ( this.bindingRequestList.Current as ReportRequest );
+			ReportRequest request = ( i.RowObject as ReportRequest );
 			Controller.Instance.NewDocumentRequest( request, SdLib.Instance.CurrentLocation.RootFolder.Folders.Attachments );
 		}
 

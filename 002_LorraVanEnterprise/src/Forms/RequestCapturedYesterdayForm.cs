@@ -277,11 +277,11 @@ namespace LorraVan.Enterprise.Forms
 
         private void SendAttachment()
         {
-            ListViewItem item = lvRequest.FocusedItem;
+            OLVListItem item = lvRequest.FocusedItem as OLVListItem;
             if (item == null)
                 return;
 
-            ReportRequest request = bindingRequestList.Current as ReportRequest;
+            ReportRequest request = item.RowObject as ReportRequest;
             // The attachment is filed under the Attachments folder of the current location's root
             // folder.
             Controller.Instance.NewDocumentRequest(request, SdLib.Instance.CurrentLocation.RootFolder.Folders.Attachments);
