@@ -227,7 +227,7 @@ namespace LorraVan.Tests
         }
 
         /// <summary>
-        /// Job 16: an online login fetches the notifications at once; reading an unread one in the notifications
+        /// An online login fetches the notifications at once; reading an unread one in the notifications
         /// view lowers the unread count. A service of its own holds the seed's unread notifications.
         /// </summary>
         [Fact]

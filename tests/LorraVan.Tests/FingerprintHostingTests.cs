@@ -11,7 +11,7 @@ namespace LorraVan.Tests
 {
     /// <summary>
     /// A print captured into the fingerprint folder is submitted for hosting and found among the
-    /// hosted prints (job 17 and 18), through SdLib.Instance against the stand-in service.
+    /// hosted prints, through SdLib.Instance against the stand-in service.
     /// </summary>
     [Collection("Service")]
     public class FingerprintHostingTests : IDisposable
@@ -21,7 +21,7 @@ namespace LorraVan.Tests
 
         public FingerprintHostingTests(ServiceFixture aService)
         {
-            _dataFolder = ServiceFixture.UseNewDataFolder("lv-w5-");
+            _dataFolder = ServiceFixture.UseNewDataFolder("lv-hosting-");
             SdLib.Instance.BufferOffline = true;
             aService.Connect();
             SdLib.Instance.Login("admin", "1111", "admin123", false, "5.0.0.0", "LORRAVAN");

@@ -27,7 +27,7 @@ namespace LorraVan.Tests
         public FormsBTests(ServiceFixture aService)
         {
             _service = aService;
-            _dataFolder = ServiceFixture.UseNewDataFolder("lv-h13-");
+            _dataFolder = ServiceFixture.UseNewDataFolder("lv-formsb-");
             _location = ServiceFixture.AddRequestsLocation(_dataFolder, "Requests", LocationType.File);
         }
 
@@ -120,7 +120,7 @@ namespace LorraVan.Tests
         }
 
         /// <summary>
-        /// Job 14: a PDF and a JPG added in the attachment form for a server request; the attachment is saved,
+        /// A PDF and a JPG added in the attachment form for a server request; the attachment is saved,
         /// reopened from the Attachments folder and sent, and both files reach the service.
         /// </summary>
         [Fact]

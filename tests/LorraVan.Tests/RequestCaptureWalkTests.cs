@@ -21,7 +21,7 @@ namespace LorraVan.Tests
 
         public RequestCaptureWalkTests(ServiceFixture aService)
         {
-            _dataFolder = ServiceFixture.UseNewDataFolder("lv-w2-");
+            _dataFolder = ServiceFixture.UseNewDataFolder("lv-capture-");
             aService.Connect();
             SdLib.Instance.Login("admin", "1111", "admin123", false, "5.0.0.0", "LORRAVAN");
             ServiceFixture.Synchronize();

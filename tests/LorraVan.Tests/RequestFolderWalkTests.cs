@@ -21,7 +21,7 @@ namespace LorraVan.Tests
 
         public RequestFolderWalkTests(ServiceFixture aService)
         {
-            _dataFolder = ServiceFixture.UseNewDataFolder("lv-w3-");
+            _dataFolder = ServiceFixture.UseNewDataFolder("lv-folders-");
             _location = ServiceFixture.AddRequestsLocation(_dataFolder, "Requests", LocationType.File);
         }
 

@@ -23,7 +23,7 @@ namespace LorraVan.Tests
 
         public RequestFormTests(ServiceFixture aService)
         {
-            _dataFolder = ServiceFixture.UseNewDataFolder("lv-h11-");
+            _dataFolder = ServiceFixture.UseNewDataFolder("lv-requestform-");
             SdLib.Instance.BufferOffline = true;
             aService.Connect();
             SdLib.Instance.Login("agent", "1111", "agent123", false, "5.0.0.0", "LORRAVAN");
@@ -148,7 +148,7 @@ namespace LorraVan.Tests
         }
 
         /// <summary>
-        /// Job 18: a request made from a print hosted under a passport has the passport in Passport, as the
+        /// A request made from a print hosted under a passport has the passport in Passport, as the
         /// print's static information types it, and no ID number.
         /// </summary>
         [Fact]

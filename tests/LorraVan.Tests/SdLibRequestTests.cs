@@ -22,7 +22,7 @@ namespace LorraVan.Tests
 
         public SdLibRequestTests(ServiceFixture aService)
         {
-            _dataFolder = ServiceFixture.UseNewDataFolder("lv-h8-");
+            _dataFolder = ServiceFixture.UseNewDataFolder("lv-requests-");
             SdLib.Instance.BufferOffline = true;
             aService.Connect();
             SdLib.Instance.Login("agent", "1111", "agent123", false, "5.0.0.0", "LORRAVAN");

@@ -17,7 +17,7 @@ namespace LorraVan.Tests
 
         public SdLibSessionTests(ServiceFixture aService)
         {
-            _dataFolder = ServiceFixture.UseNewDataFolder("lv-h7-");
+            _dataFolder = ServiceFixture.UseNewDataFolder("lv-session-");
             SdLib.Instance.BufferOffline = true;
             aService.Connect();
         }

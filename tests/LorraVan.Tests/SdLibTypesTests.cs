@@ -18,7 +18,7 @@ namespace LorraVan.Tests
 
         public SdLibTypesTests()
         {
-            _root = Path.Combine(Path.GetTempPath(), "lv-h3-" + Guid.NewGuid().ToString("N"));
+            _root = Path.Combine(Path.GetTempPath(), "lv-types-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(_root);
         }
 
