@@ -6,12 +6,12 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 PORT="${1:-8088}"
 [ $# -gt 0 ] && shift
-dotnet build 002_LorraVanEnterprise/LorraVan.Enterprise.csproj -v quiet -nologo
+dotnet build LorraVan.Enterprise/LorraVan.Enterprise.csproj -v quiet -nologo
 stubs/Service/run.sh "$PORT" &
 SERVICE=$!
 trap 'kill $SERVICE 2>/dev/null || true' EXIT
 echo "Stand-in service: http://127.0.0.1:$PORT (Options > Web Services: host 127.0.0.1, port $PORT, not secure)"
-cd 002_LorraVanEnterprise/bin/Debug/net48
+cd LorraVan.Enterprise/bin/Debug/net48
 if [ -z "${DISPLAY:-}" ]; then
   xvfb-run -a mono LorraVan.Enterprise.exe "$@"
 else
