@@ -26,7 +26,7 @@ namespace LorraVan.SDLib
         /// </summary>
         Error_Receiving = 10,
         /// <summary>
-        /// Other names 002 gives these states.
+        /// Other names the program (LorraVan.Enterprise) gives these states.
         /// </summary>
         Initialized = New,
         Saved = Read,

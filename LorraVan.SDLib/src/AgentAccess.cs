@@ -61,7 +61,7 @@ namespace LorraVan.SDLib
         /// </summary>
         BlockOfflineLogin = 12,
         /// <summary>
-        /// Other names 002 gives these rights (same bit).
+        /// Other names the program (LorraVan.Enterprise) gives these rights (same bit).
         /// </summary>
         SubClient = RequestOnBehalf,
         Agent = RequestOnBehalf,

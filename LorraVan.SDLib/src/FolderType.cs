@@ -43,7 +43,7 @@ namespace LorraVan.SDLib
         /// </summary>
         Attachments = 8,
         /// <summary>
-        /// Other names 002 gives these folder types.
+        /// Other names the program (LorraVan.Enterprise) gives these folder types.
         /// </summary>
         Location = Root,
         FileDraft = Draft,

@@ -39,7 +39,7 @@ namespace LorraVan.SDLib
         /// </summary>
         Invalid = 7,
         /// <summary>
-        /// Other names 002 gives these states.
+        /// Other names the program (LorraVan.Enterprise) gives these states.
         /// </summary>
         tsIncomplete = Incomplete,
         tsReady = Ready,

@@ -1311,7 +1311,7 @@ namespace LorraVan.Enterprise.Forms
 
             lblUserLogon.Visible = false;
             this.DoubleBuffered = true;
-            // Bug (Add info) #11657: setting version text property to AssemblyInfo.cs value
+            // The version menu item shows the assembly version through the format held in its Tag.
             itemVersion.Text = string.Format(itemVersion.Tag as string, Controller.Instance.GetProductVersion());
 
             RefreshOnlineButtons();
