@@ -5,6 +5,7 @@ using System.Threading;
 
 
 using LorraVan.Business;
+using LorraVan.Business.Service;
 using LorraVan.Support;
 
 namespace LorraVan.SDLib
@@ -376,17 +377,17 @@ namespace LorraVan.SDLib
 						// uploaded or cancelled and completed. Other types keep the error for the
 						// completion report, since the general catch below does not cover this
 						// handler; any other code is swallowed after the progress report.
-						if (ex.Code == -510 || ex.Code == -300 || ex.Code == -310)
+						if (ex.Code == ServiceFaults.AlreadyUploaded || ex.Code == ServiceFaults.AlreadyReceived || ex.Code == ServiceFaults.Cancelled)
                         {
                             // If the file was already sent or cancelled, then do not try send again.
                             if (transmission.Type == TransmissionType.AddInfo)
                             {
                                 AddInfo addInfo = transmission.Object as AddInfo;
-                                if (ex.Code == -300)
+                                if (ex.Code == ServiceFaults.AlreadyReceived)
                                     new AddInfoMethods().SetAlreadyReceived(addInfo.InternalAddInfo);
-                                if (ex.Code == -510)
+                                if (ex.Code == ServiceFaults.AlreadyUploaded)
                                     new AddInfoMethods().SetAlreadyUploaded(addInfo.InternalAddInfo);
-                                if (ex.Code == -310)
+                                if (ex.Code == ServiceFaults.Cancelled)
                                     new AddInfoMethods().SetCancelled(addInfo.InternalAddInfo);
                                 SdLib.Instance.OnAddInfoComplete(addInfo);
                             }
