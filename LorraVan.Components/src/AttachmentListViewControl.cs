@@ -121,8 +121,7 @@ namespace LorraVan.Components
 		}
 		public void DeleteFingerprint()
 		{
-			ListView.ListViewItemCollection itemList=viewFiles.Items;
-			foreach(ListViewItem item in itemList)
+			foreach(ListViewItem item in viewFiles.Items)
 			{
 				if((item.Tag as AttachmentObject).Filename=="FingerPrint" || (item.Tag as AttachmentObject).Filename=="FingerPrintUnVerified" || (item.Tag as AttachmentObject).Filename=="FingerPrintHosted")
 				{

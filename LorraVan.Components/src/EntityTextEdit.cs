@@ -284,7 +284,7 @@ namespace LorraVan.Components
                 if (!(value is TextBox))
                     throw new NotImplementedException("TextBox is the only supported controls currently");
                 
-                this._editControl = (Control)value;
+                this._editControl = value;
 
                 SetupControl();
                 // Always true here, since null values return early. Assigning EditControl again
@@ -397,14 +397,14 @@ namespace LorraVan.Components
             // The width of the text up to the caret offsets the list horizontally, so the list
             // sits under the token being typed. Text that scrolls or wraps is not taken into
             // account.
-            SizeF measuredLetter = g.MeasureString(_editControl.Text.Substring(0, SelectionStart), _editControl.Font);
+            SizeF textBeforeCaretSize = g.MeasureString(_editControl.Text.Substring(0, SelectionStart), _editControl.Font);
             
             Point absPoint = _editControl.Parent.PointToScreen(new Point(_editControl.Location.X, _editControl.Location.Y));
             // Screen coordinates of the bottom edge of the edit control, converted into the form's
             // client area. This requires ContainerControl to be a Form.
             Point relPoint = (ContainerControl as Form).PointToClient(new Point(absPoint.X, absPoint.Y + _editControl.Height));
 
-            return new Point(relPoint.X + (int)measuredLetter.Width, relPoint.Y);
+            return new Point(relPoint.X + (int)textBeforeCaretSize.Width, relPoint.Y);
         }
 
         private bool IsSeparator(char aChar)
@@ -429,8 +429,6 @@ namespace LorraVan.Components
         {
             int currentPosition = Position;
 
-            bool result = true;
-
             //not between start and end of string
             if (currentPosition <= 0)
                 return false;
@@ -451,7 +449,7 @@ namespace LorraVan.Components
             if (IsSeparator(_editControl.Text[currentPosition]) && IsSeparator(_editControl.Text[currentPosition - 1]))
                 return false;
 
-            return result;
+            return true;
         }
 
         /// <summary>

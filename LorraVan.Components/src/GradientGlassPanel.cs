@@ -144,7 +144,6 @@ namespace LorraVan.Components
                 // height of 100 gives 39 and a 61 pixel tail; an inner height of 1 rounds to 0 and
                 // the checks below return with the interior unpainted.
                 int glassHeight = System.Convert.ToInt32(fillRect.Height * 0.39f);
-                int tailHeight = fillRect.Height - glassHeight;
 
                 Rectangle glassShapeRect = new Rectangle(new Point(fillRect.Left, fillRect.Top), new Size(fillRect.Width, glassHeight));
                 Rectangle tailShapeRect = new Rectangle(new Point(fillRect.Left, glassShapeRect.Top + glassHeight), new Size(fillRect.Width,

@@ -136,7 +136,6 @@ namespace LorraVan.Components
                     // Example: an inner height of 198 gives 198 x 0.39 = 77.22, rounded to a 77
                     // pixel highlight and a 121 pixel tail.
                     int glassHeight = System.Convert.ToInt32(fillRect.Height * 0.39f);
-                    int tailHeight = fillRect.Height - glassHeight;
 
                     Rectangle glassShapeRect = new Rectangle(new Point(fillRect.Left, fillRect.Top), new Size(fillRect.Width, glassHeight));
                     Rectangle tailShapeRect = new Rectangle(new Point(fillRect.Left, glassShapeRect.Top + glassHeight), new Size(fillRect.Width,
@@ -342,75 +341,75 @@ namespace LorraVan.Components
             if (GradientDirection == LinearGradientMode.Vertical || GradientDirection == LinearGradientMode.ForwardDiagonal)
             {
                 // Dots sit 4 pixels apart, starting 10 pixels left of centre. Example: a 200 x 8
-                // client area gives topLeft 90 and threePos 3, so dots at x 90, 94, 98, 102 and
+                // client area gives left 90 and top 3, so dots at x 90, 94, 98, 102 and
                 // 106 on row 3.
-                int topLeft = this.ClientRectangle.Width / 2 - 10;
-                int threePos = this.ClientRectangle.Height / 2 - 1;
+                int left = this.ClientRectangle.Width / 2 - 10;
+                int top = this.ClientRectangle.Height / 2 - 1;
 
-                Rectangle one = new Rectangle(topLeft, threePos, 1, 1);
-                Rectangle two = new Rectangle(topLeft + 4, threePos, 1, 1);
-                Rectangle three = new Rectangle(topLeft + 8, threePos, 1, 1);
-                Rectangle four = new Rectangle(topLeft + 12, threePos, 1, 1);
-                Rectangle five = new Rectangle(topLeft + 16, threePos, 1, 1);
+                Rectangle one = new Rectangle(left, top, 1, 1);
+                Rectangle two = new Rectangle(left + 4, top, 1, 1);
+                Rectangle three = new Rectangle(left + 8, top, 1, 1);
+                Rectangle four = new Rectangle(left + 12, top, 1, 1);
+                Rectangle five = new Rectangle(left + 16, top, 1, 1);
 
-                Rectangle[] randArray = {one, two, three, four, five};
+                Rectangle[] dots = {one, two, three, four, five};
 
-                Pen newPen = new Pen(BorderColor, 1);
+                Pen dotPen = new Pen(BorderColor, 1);
 
                 // A 1 x 1 rectangle outlined with a 1 pixel pen covers 2 x 2 pixels, so each dot
                 // is 2 pixels square.
-                e.Graphics.DrawRectangles(newPen, randArray);
-                newPen.Dispose();
+                e.Graphics.DrawRectangles(dotPen, dots);
+                dotPen.Dispose();
 
-                Rectangle shadowOne = new Rectangle(topLeft + 1, threePos + 1, 1, 1);
-                Rectangle shadowTwo = new Rectangle(topLeft + 5, threePos + 1, 1, 1);
-                Rectangle shadowThree = new Rectangle(topLeft + 9, threePos + 1, 1, 1);
-                Rectangle shadowFour = new Rectangle(topLeft + 13, threePos + 1, 1, 1);
-                Rectangle shadowFive = new Rectangle(topLeft + 17, threePos + 1, 1, 1);
+                Rectangle shadowOne = new Rectangle(left + 1, top + 1, 1, 1);
+                Rectangle shadowTwo = new Rectangle(left + 5, top + 1, 1, 1);
+                Rectangle shadowThree = new Rectangle(left + 9, top + 1, 1, 1);
+                Rectangle shadowFour = new Rectangle(left + 13, top + 1, 1, 1);
+                Rectangle shadowFive = new Rectangle(left + 17, top + 1, 1, 1);
 
-                Rectangle[] randArray1 = { shadowOne, shadowTwo, shadowThree, shadowFour, shadowFive };
+                Rectangle[] shadowDots = { shadowOne, shadowTwo, shadowThree, shadowFour, shadowFive };
 
                 // The near-white shadow is drawn after the dots and offset one pixel down and
                 // right, so it covers the lower-right pixel of each dot.
-                Pen newPen2 = new Pen(Color.FromArgb(250, 250, 250), 1);
+                Pen shadowPen = new Pen(Color.FromArgb(250, 250, 250), 1);
 
-                e.Graphics.DrawRectangles(newPen2, randArray1);
+                e.Graphics.DrawRectangles(shadowPen, shadowDots);
 
-                newPen2.Dispose();
+                shadowPen.Dispose();
             }
             else
             {
-                // Example: an 8 x 200 client area gives topLeft 3 and threePos 90, so dots at y 90
+                // Example: an 8 x 200 client area gives left 3 and top 90, so dots at y 90
                 // through 106 in column 3.
-                int topLeft = this.ClientRectangle.Width / 2 - 1;
-                int threePos = this.ClientRectangle.Height / 2 - 10;
+                int left = this.ClientRectangle.Width / 2 - 1;
+                int top = this.ClientRectangle.Height / 2 - 10;
 
-                Rectangle one = new Rectangle(topLeft, threePos, 1, 1);
-                Rectangle two = new Rectangle(topLeft, threePos + 4, 1, 1);
-                Rectangle three = new Rectangle(topLeft, threePos + 8, 1, 1);
-                Rectangle four = new Rectangle(topLeft, threePos + 12, 1, 1);
-                Rectangle five = new Rectangle(topLeft, threePos + 16, 1, 1);
+                Rectangle one = new Rectangle(left, top, 1, 1);
+                Rectangle two = new Rectangle(left, top + 4, 1, 1);
+                Rectangle three = new Rectangle(left, top + 8, 1, 1);
+                Rectangle four = new Rectangle(left, top + 12, 1, 1);
+                Rectangle five = new Rectangle(left, top + 16, 1, 1);
 
-                Rectangle[] randArray = { one, two, three, four, five };
+                Rectangle[] dots = { one, two, three, four, five };
 
-                Pen newPen = new Pen(BorderColor, 1);
+                Pen dotPen = new Pen(BorderColor, 1);
 
-                e.Graphics.DrawRectangles(newPen, randArray);
-                newPen.Dispose();
+                e.Graphics.DrawRectangles(dotPen, dots);
+                dotPen.Dispose();
 
-                Rectangle shadowOne = new Rectangle(topLeft + 1, threePos + 1, 1, 1);
-                Rectangle shadowTwo = new Rectangle(topLeft + 1, threePos + 5, 1, 1);
-                Rectangle shadowThree = new Rectangle(topLeft + 1, threePos + 9, 1, 1);
-                Rectangle shadowFour = new Rectangle(topLeft + 1, threePos + 13, 1, 1);
-                Rectangle shadowFive = new Rectangle(topLeft + 1, threePos + 17, 1, 1);
+                Rectangle shadowOne = new Rectangle(left + 1, top + 1, 1, 1);
+                Rectangle shadowTwo = new Rectangle(left + 1, top + 5, 1, 1);
+                Rectangle shadowThree = new Rectangle(left + 1, top + 9, 1, 1);
+                Rectangle shadowFour = new Rectangle(left + 1, top + 13, 1, 1);
+                Rectangle shadowFive = new Rectangle(left + 1, top + 17, 1, 1);
 
-                Rectangle[] randArray1 = { shadowOne, shadowTwo, shadowThree, shadowFour, shadowFive };
+                Rectangle[] shadowDots = { shadowOne, shadowTwo, shadowThree, shadowFour, shadowFive };
 
-                Pen newPen2 = new Pen(Color.FromArgb(250, 250, 250), 1);
+                Pen shadowPen = new Pen(Color.FromArgb(250, 250, 250), 1);
 
-                e.Graphics.DrawRectangles(newPen2, randArray1);
+                e.Graphics.DrawRectangles(shadowPen, shadowDots);
 
-                newPen2.Dispose();
+                shadowPen.Dispose();
             }
         }
 

@@ -65,14 +65,12 @@ namespace LorraVan.Components
             pen.Dispose();
 
             // draw the light dots underneath
-            Pen lightPen = new Pen(this._bevelColor);
             // put a white dot underneath each of the black ones.
             e.Graphics.DrawImageUnscaled(lightDotBmp, left - 2, top + 1); // far left
             e.Graphics.DrawImageUnscaled(lightDotBmp, left + 2, top + 1); // far right
             e.Graphics.DrawImageUnscaled(lightDotBmp, left - 1, top + 2); // under the left line
             e.Graphics.DrawImageUnscaled(lightDotBmp, left + 1, top + 2); // under the right line
             e.Graphics.DrawImageUnscaled(lightDotBmp, left, top + 3); // under the lowest dot
-            lightPen.Dispose();
         }
     }
 }
