@@ -40,11 +40,11 @@ namespace LorraVan.SDLib
         {
             string size = "";
             if (aNumBytes > 1073741824)
-                size = string.Format("{0:0.00} Gb", (double)aNumBytes / (double)1073741824D);
+                size = string.Format("{0:0.00} Gb", (double)aNumBytes / 1073741824D);
             else if (aNumBytes > 1048576)
-                size = string.Format("{0:0.00} Mb", (double)aNumBytes / (double)1048576D);
+                size = string.Format("{0:0.00} Mb", (double)aNumBytes / 1048576D);
             else
-                size = string.Format("{0:0} Kb", (double)aNumBytes / (double)1024D);
+                size = string.Format("{0:0} Kb", (double)aNumBytes / 1024D);
 
 
             // Values under 512 bytes round to "0 Kb" and are shown as "1 Kb", so a tiny file never

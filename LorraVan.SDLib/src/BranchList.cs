@@ -43,12 +43,12 @@ namespace LorraVan.SDLib
 
         public IEnumerator<Branch> GetEnumerator()
         {
-            return (IEnumerator<Branch>)_items.GetEnumerator();
+            return _items.GetEnumerator();
         }
 
         IEnumerator IEnumerable.GetEnumerator()
         {
-            return (IEnumerator)_items.GetEnumerator();
+            return _items.GetEnumerator();
         }
     }
 }

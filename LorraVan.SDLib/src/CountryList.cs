@@ -41,7 +41,7 @@ namespace LorraVan.SDLib
         public IEnumerator<Country> GetEnumerator()
         {
             // Adding or clearing during enumeration throws InvalidOperationException.
-            return (IEnumerator<Country>)_items.GetEnumerator();
+            return _items.GetEnumerator();
         }
 
         IEnumerator IEnumerable.GetEnumerator()

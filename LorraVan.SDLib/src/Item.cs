@@ -264,8 +264,7 @@ namespace LorraVan.SDLib
             get
             {
                 RequestMethods vRequestMethods = new RequestMethods();
-                string vText = vRequestMethods.GetItemText(_item);
-                return vText;
+                return vRequestMethods.GetItemText(_item);
             }
         }
 

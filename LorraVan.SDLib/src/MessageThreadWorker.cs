@@ -463,11 +463,11 @@ namespace LorraVan.SDLib
                         {
                           // Neither a request nor a fingerprint matched, so the deleted path is
                           // treated as a subfolder of the parent folder.
-                          Folder folder2 = GetFolderFromPath(loc.RootFolder, fileMessage.Reference);
-                          if (folder2 != null)
+                          Folder deletedFolder = GetFolderFromPath(loc.RootFolder, fileMessage.Reference);
+                          if (deletedFolder != null)
                           {
-                            folder.RemoveFolder(folder2);
-                            OnFolderDelete(loc, folder2);
+                            folder.RemoveFolder(deletedFolder);
+                            OnFolderDelete(loc, deletedFolder);
                           }
                         }
                       }
@@ -507,21 +507,19 @@ namespace LorraVan.SDLib
                       }
                       else if (fileMessage.MessageMode == MessageMode.Renamed)
                       {
-                        Folder folder2 = GetFolderFromPath(loc.RootFolder, fileMessage.PrevReference);
-                        folder2.Name = Path.GetFileName(fileMessage.Reference);
-                        RequestMethods mth = new RequestMethods();
+                        Folder renamedFolder = GetFolderFromPath(loc.RootFolder, fileMessage.PrevReference);
+                        renamedFolder.Name = Path.GetFileName(fileMessage.Reference);
                         // Every request and fingerprint in the renamed folder is moved to the new
                         // path so their file names stay valid.
-                        foreach (Request request in folder2._requestList)
+                        foreach (Request request in renamedFolder._requestList)
                         {
                           LorraVan.SDLib.SdLib.Instance.ChangePath(request, fileMessage.Reference);
                         }
-                        AfisRequestMethods methods = new AfisRequestMethods();
-                        foreach (FingerRequest fingerRequest in folder2._fingerRequestList)
+                        foreach (FingerRequest fingerRequest in renamedFolder._fingerRequestList)
                         {
                           LorraVan.SDLib.SdLib.Instance.ChangePath(fingerRequest, fileMessage.Reference);
                         }
-                        OnFolderRename(loc, folder2);
+                        OnFolderRename(loc, renamedFolder);
                       }
                     }
                     else
@@ -533,8 +531,7 @@ namespace LorraVan.SDLib
                         if (Path.GetExtension(fileMessage.Reference) == ".kso" ||
                             Path.GetExtension(fileMessage.Reference) == ".ksd")
                         {
-                          Request request = null;
-                          request = FindRequest(folder, Path.GetFileName(fileMessage.Reference));
+                          Request request = FindRequest(folder, Path.GetFileName(fileMessage.Reference));
                           if (request != null)
                           {
                             Request temp = SdLib.Instance.OpenFileRequest(fileMessage.Reference);
@@ -569,8 +566,7 @@ namespace LorraVan.SDLib
                         }
                         else if (Path.GetExtension(fileMessage.Reference) == ".ksf")
                         {
-                          FingerRequest fingerRequest = null;
-                          fingerRequest = FindFingerRequest(folder, Path.GetFileName(fileMessage.Reference));
+                          FingerRequest fingerRequest = FindFingerRequest(folder, Path.GetFileName(fileMessage.Reference));
                           if (fingerRequest != null)
                           {
                             FingerRequest temp = SdLib.Instance.OpenFileFingerRequest(fileMessage.Reference);
@@ -676,7 +672,7 @@ namespace LorraVan.SDLib
   {
     #region local_variables
     private int _processLoopDelay = 500;
-    private int _processCommandDelay = 500;
+    private int _processMessageDelay = 500;
     private Thread _processThread = null;
     private MessageQueue _messageQueue = null;
     private LocationList _locationList = null;
@@ -708,11 +704,11 @@ namespace LorraVan.SDLib
     {
       get
       {
-        return _processCommandDelay;
+        return _processMessageDelay;
       }
       set
       {
-        _processCommandDelay = value;
+        _processMessageDelay = value;
       }
     }
     public Thread ProcessThread

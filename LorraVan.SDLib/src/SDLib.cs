@@ -109,8 +109,7 @@ namespace LorraVan.SDLib
 
       public void GetParameterAsync(object aUserState)
       {
-         OfflineCache aCache = null;
-         aCache = _offlineCache;
+         OfflineCache aCache = _offlineCache;
 
          // All three must hold to contact the server. The cache is dereferenced on both branches,
          // so _offlineCache must be non-null.
@@ -151,8 +150,7 @@ namespace LorraVan.SDLib
 
       public void OnGetParameterAsyncComplete(AsyncCompletedEventArgs e)
       {
-         OfflineCache aCache = null;
-         aCache = _offlineCache;
+         OfflineCache aCache = _offlineCache;
 
          // Only a successful server result replaces and persists the parameters. Offline
          // completions already hold the cached value and must not be written back.

@@ -218,7 +218,7 @@ namespace LorraVan.SDLib
 													// goes straight to Transmitted and is moved.
 													if ( ( !SdLib.Instance.IsHostedFingerPrint(request) && request.HasFingerPrints ) || request.HasDocuments )
 													{
-														lReqMethod.TransmitRequest(transmission.UserLogon, (transmission.Object as Request).InternalRequest, _parameters.ProgressChangedDelegate, _parameters.ProgressCompletedDelegate);
+														lReqMethod.TransmitRequest(transmission.UserLogon, request.InternalRequest, _parameters.ProgressChangedDelegate, _parameters.ProgressCompletedDelegate);
 													}
 
 													FileUtilities.LogDebug("before setTransmitted");
@@ -288,7 +288,7 @@ namespace LorraVan.SDLib
                                         if (addInfo.Status == AddInfoStatus.Submitted || addInfo.Status == AddInfoStatus.Sending)
                                         {
                                             new AddInfoMethods().SetSending(addInfo.InternalAddInfo);
-                                            new AddInfoMethods().TransmitAddInfo(transmission.UserLogon, (transmission.Object as AddInfo).InternalAddInfo, _parameters.ProgressChangedDelegate, _parameters.ProgressCompletedDelegate);
+                                            new AddInfoMethods().TransmitAddInfo(transmission.UserLogon, addInfo.InternalAddInfo, _parameters.ProgressChangedDelegate, _parameters.ProgressCompletedDelegate);
                                             new AddInfoMethods().SetTransmitted(addInfo.InternalAddInfo);
                                             SdLib.Instance.OnAddInfoComplete(addInfo);
                                         }
@@ -317,7 +317,7 @@ namespace LorraVan.SDLib
 										if (fingerRequest.Status == AfisRequestStatus.Submitted || fingerRequest.Status == AfisRequestStatus.Sending)
 										{
 											new AfisRequestMethods().SetSending(fingerRequest._afisRequest);
-											new AfisRequestMethods().TransmitFingerprint(transmission.UserLogon, (transmission.Object as FingerRequest)._afisRequest, _parameters.ProgressChangedDelegate, _parameters.ProgressCompletedDelegate);
+											new AfisRequestMethods().TransmitFingerprint(transmission.UserLogon, fingerRequest._afisRequest, _parameters.ProgressChangedDelegate, _parameters.ProgressCompletedDelegate);
 											new AfisRequestMethods().SetTransmitted(fingerRequest._afisRequest);
 											SdLib.Instance.OnFingerPrintComplete(fingerRequest);
 										}
@@ -351,8 +351,8 @@ namespace LorraVan.SDLib
 											// -1 is passed unchanged to TransmitDocuments; its
 											// meaning is not set here.
 											new RequestMethods().TransmitDocuments(transmission.UserLogon,
-                                                                            (transmission.Object as Request).ClientKey,
-                                                                            (transmission.Object as Request).RequestKey, -1,
+                                                                            request.ClientKey,
+                                                                            request.RequestKey, -1,
                                                                             ((FileRequest)request.InternalRequest).Filename,
                                                                             _parameters.ProgressChangedDelegate, _parameters.ProgressCompletedDelegate);
                                             new RequestMethods().SetTransmitted(request.InternalRequest);

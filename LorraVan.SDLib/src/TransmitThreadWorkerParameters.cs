@@ -26,7 +26,7 @@ namespace LorraVan.SDLib
         /// Milliseconds; exposed as ProcessMessageDelay and slept after every pass, including idle
         /// ones.
         /// </summary>
-        private int _processCommandDelay = 500; // Delay between transmissions, if any
+        private int _processMessageDelay = 500; // Delay between transmissions, if any
         /// <summary>
         /// Stored for the caller; the worker itself never reads it.
         /// </summary>
@@ -58,8 +58,8 @@ namespace LorraVan.SDLib
         
         public int ProcessMessageDelay
         {
-            get { return _processCommandDelay; }
-            set { _processCommandDelay = value; }
+            get { return _processMessageDelay; }
+            set { _processMessageDelay = value; }
         }
 
         public Thread ProcessThread
