@@ -112,9 +112,8 @@ namespace LorraVan.Enterprise {
         // text is inserted as-is, so any markup it contains is rendered.
         Boolean bFoundIndemnityDeclaraction = false;
         foreach (ParameterText parameterText in SdLib.Instance.Parameter.ParameterTextList) {
-          ParameterText parmTxt = parameterText;
-          if (parmTxt.Code == "INDEMDEC") {
-            htmlstring = htmlstring.Replace("%INDEMNITYDECLARATION%", parmTxt.Text);
+          if (parameterText.Code == "INDEMDEC") {
+            htmlstring = htmlstring.Replace("%INDEMNITYDECLARATION%", parameterText.Text);
             bFoundIndemnityDeclaraction = true;
             break;
           }
@@ -124,9 +123,8 @@ namespace LorraVan.Enterprise {
         Boolean bFoundAgentDeclaration = false;
         foreach (ParameterText parameterText in SdLib.Instance.Parameter.ParameterTextList)
         {
-          ParameterText parmTxt = parameterText;
-          if (parmTxt.Code == "INDEMAGN") {
-            htmlstring = htmlstring.Replace("%AGENTDECLARATION%", parmTxt.Text);
+          if (parameterText.Code == "INDEMAGN") {
+            htmlstring = htmlstring.Replace("%AGENTDECLARATION%", parameterText.Text);
             bFoundAgentDeclaration = true;
             break;
           }
@@ -136,9 +134,8 @@ namespace LorraVan.Enterprise {
         Boolean bFoundSignatoriesDeclaration = false;
         foreach (ParameterText parameterText in SdLib.Instance.Parameter.ParameterTextList)
         {
-          ParameterText parmTxt = parameterText;
-          if (parmTxt.Code == "INDEMSIG") {
-            htmlstring = htmlstring.Replace("%SIGNATORIESDECLARATION%", parmTxt.Text);
+          if (parameterText.Code == "INDEMSIG") {
+            htmlstring = htmlstring.Replace("%SIGNATORIESDECLARATION%", parameterText.Text);
             bFoundSignatoriesDeclaration = true;
             break;
           }
@@ -153,11 +150,10 @@ namespace LorraVan.Enterprise {
           return;
         }
         
-        string tmpDir = _dataPath;
         // The logo is written to the data folder on every call, overwriting the previous copy. The
         // template then points at that local file path.
-        Resources.LORRANIA_LOGO_90X51_LA.Save(Path.Combine(tmpDir, "mielogo.png"));
-        htmlstring = htmlstring.Replace("%MIELOGO%", Path.Combine(tmpDir, "mielogo.png"));
+        Resources.LORRANIA_LOGO_90X51_LA.Save(Path.Combine(_dataPath, "mielogo.png"));
+        htmlstring = htmlstring.Replace("%MIELOGO%", Path.Combine(_dataPath, "mielogo.png"));
         
 
         

@@ -200,7 +200,7 @@ namespace LorraVan.Enterprise.Forms
             {
                 // Each row is built from its Agent, and the cast reads that Agent back from the
                 // focused row.
-                this._agent = (((ListViewItem)lvAgents.FocusedItem) as OLVListItem).RowObject as LorraVan.SDLib.Agent;
+                this._agent = (lvAgents.FocusedItem as OLVListItem).RowObject as LorraVan.SDLib.Agent;
 
                 // Picking an agent that may not capture keeps it in Agent but leaves the dialog
                 // open.

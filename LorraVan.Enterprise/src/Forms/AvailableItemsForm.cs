@@ -85,10 +85,9 @@ namespace LorraVan.Enterprise.Forms
 						bool isDup = false;
 						foreach (Item item in aRequest.Items)
 						{
-							Item loadItem = item;
-							if (loadItem.ItemTypeCode == asItem.ItemTypeCode)
+							if (item.ItemTypeCode == asItem.ItemTypeCode)
 							{
-								if (asItem.ItemText == loadItem.ItemText)
+								if (asItem.ItemText == item.ItemText)
 								{
 									isDup = true;
 									break;
@@ -106,10 +105,9 @@ namespace LorraVan.Enterprise.Forms
 						bool isDup = false;
 						foreach (Item item in aRequest.Items)
 						{
-							Item loadItem = item;
-							if (loadItem.ItemTypeCode == asItem.ItemTypeCode)
+							if (item.ItemTypeCode == asItem.ItemTypeCode)
 							{
-								if (asItem.ItemText == loadItem.ItemText)
+								if (asItem.ItemText == item.ItemText)
 								{
 									isDup = true;
 									break;
@@ -126,12 +124,11 @@ namespace LorraVan.Enterprise.Forms
 			{
 				foreach( Item item in _selectionList )
 				{
-					Item asItem = item;
 					ListViewItem newItem = new ListViewItem();
-					newItem.Text = asItem.ItemTypeName;
-					newItem.SubItems.Add(asItem.IndemnityType.ToString());
-					newItem.SubItems.Add(asItem.ItemText);
-					newItem.Tag = asItem;
+					newItem.Text = item.ItemTypeName;
+					newItem.SubItems.Add(item.IndemnityType.ToString());
+					newItem.SubItems.Add(item.ItemText);
+					newItem.Tag = item;
 					lvItems.Items.Add(newItem);
 				}
 

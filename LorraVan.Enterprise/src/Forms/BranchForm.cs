@@ -53,14 +53,14 @@ namespace LorraVan.Enterprise.Forms
 
 
             _branchList = e.Result;
-            int ndx = RefreshListView();
+            int vBranchCount = RefreshListView();
 
             // Picks singular or plural wording: 1 gives "1 Branch listed.", 3 gives "3 Branches
             // listed.".
-            if (ndx == 1)
-                lblClientHeader.Text = string.Format("{0} Branch listed.", ndx);
+            if (vBranchCount == 1)
+                lblClientHeader.Text = string.Format("{0} Branch listed.", vBranchCount);
             else
-                lblClientHeader.Text = string.Format("{0} Branches listed.", ndx);
+                lblClientHeader.Text = string.Format("{0} Branches listed.", vBranchCount);
 
         }
 

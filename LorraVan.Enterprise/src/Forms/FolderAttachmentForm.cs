@@ -193,7 +193,7 @@ namespace LorraVan.Enterprise.Forms
 
         public void SendSelectedAttachments ()
         {
-            bool AnyErrors = true;
+            bool vNoErrors = true;
 
             foreach (OLVListItem lvi in lvRequest.SelectedItems)
             {
@@ -202,7 +202,7 @@ namespace LorraVan.Enterprise.Forms
                 SdLib.Instance.TransmitAttachment (r);
             }
 
-            if (AnyErrors == false)
+            if (vNoErrors == false)
                 Controller.Instance.ShowInfoMessage("One or more Attachemnts could not be transmitted.", this);
         }
 
@@ -233,7 +233,7 @@ namespace LorraVan.Enterprise.Forms
 
         private void Delete()
         {
-            bool AnyErrors = true;
+            bool vNoErrors = true;
 
             if (MessageBox.Show("Are you sure you want to permanently delete the selected attachment?","Delete Attachment", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
@@ -245,14 +245,14 @@ namespace LorraVan.Enterprise.Forms
 
                     if (r.Locked)
                     {
-                        AnyErrors = false;
+                        vNoErrors = false;
                     }
                     else
                     {
                         Controller.Instance.DeleteRequest(r, Folder);
                     }
                 }
-                if (AnyErrors == false)
+                if (vNoErrors == false)
                     Controller.Instance.ShowInfoMessage("One or more Requests could not be deleted.", this);
             }
         }
@@ -356,47 +356,47 @@ namespace LorraVan.Enterprise.Forms
             // itself.
             if ((rowObject as Request).Locked)
             {
-                g.DrawImage((Image)LorraVan.Enterprise.Properties.Resources.request_16_locked, rectCenter);
+                g.DrawImage(LorraVan.Enterprise.Properties.Resources.request_16_locked, rectCenter);
                 return true;
             }
             else if ((rowObject as Request).HoldForSubmission)
             {
-                g.DrawImage((Image)LorraVan.Enterprise.Properties.Resources.request_16_hold, rectCenter);
+                g.DrawImage(LorraVan.Enterprise.Properties.Resources.request_16_hold, rectCenter);
                 return true;
             }
             else if ((rowObject as Request).TransmitStatus == TransmitStatus.tsIncomplete)
             {
-                g.DrawImage((Image)LorraVan.Enterprise.Properties.Resources.request_16_incomplete, rectCenter);
+                g.DrawImage(LorraVan.Enterprise.Properties.Resources.request_16_incomplete, rectCenter);
                 return true;
             }
             else if ((rowObject as Request).TransmitStatus == TransmitStatus.tsReady)
             {
-                g.DrawImage((Image)LorraVan.Enterprise.Properties.Resources.request_16_ready, rectCenter);
+                g.DrawImage(LorraVan.Enterprise.Properties.Resources.request_16_ready, rectCenter);
                 return true;
             }
             else if ((rowObject as Request).TransmitStatus == TransmitStatus.tsSubmitted)
             {
-                g.DrawImage((Image)LorraVan.Enterprise.Properties.Resources.request_16_submitted, rectCenter);
+                g.DrawImage(LorraVan.Enterprise.Properties.Resources.request_16_submitted, rectCenter);
                 return true;
             }
             else if ((rowObject as Request).TransmitStatus == TransmitStatus.tsSending)
             {
-                g.DrawImage((Image)LorraVan.Enterprise.Properties.Resources.request_16_sending, rectCenter);
+                g.DrawImage(LorraVan.Enterprise.Properties.Resources.request_16_sending, rectCenter);
                 return true;
             }
             else if ((rowObject as Request).TransmitStatus == TransmitStatus.tsSent)
             {
-                g.DrawImage((Image)LorraVan.Enterprise.Properties.Resources.request_16_sent, rectCenter);
+                g.DrawImage(LorraVan.Enterprise.Properties.Resources.request_16_sent, rectCenter);
                 return true;
             }
             else if ((rowObject as Request).TransmitStatus == TransmitStatus.tsTransmitting)
             {
-                g.DrawImage((Image)LorraVan.Enterprise.Properties.Resources.request_16_transmitting, rectCenter);
+                g.DrawImage(LorraVan.Enterprise.Properties.Resources.request_16_transmitting, rectCenter);
                 return true;
             }
             else if ((rowObject as Request).TransmitStatus == TransmitStatus.tsTransmitted)
             {
-                g.DrawImage((Image)LorraVan.Enterprise.Properties.Resources.request_16_transmitted, rectCenter);
+                g.DrawImage(LorraVan.Enterprise.Properties.Resources.request_16_transmitted, rectCenter);
                 return true;
             }
             else

@@ -618,8 +618,8 @@ namespace LorraVan.Enterprise.Forms
             else if (FileDataObject.IsValid(e.Data))
             {
                 FileDataObject filedo = new FileDataObject(e.Data);
-                string[] comkeystr = filedo.GetFilenames();
-                foreach (string file in comkeystr)
+                string[] filenames = filedo.GetFilenames();
+                foreach (string file in filenames)
                 {
                     if (Path.GetExtension(file).ToLower() != ".ksf")
                     {
@@ -654,7 +654,7 @@ namespace LorraVan.Enterprise.Forms
             if (MessageBox.Show("Are you sure you want to import the file?", "LorraVan", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
                 return;
 #region transfer outlook data
-            ArrayList ArrayList = new ArrayList();
+            ArrayList files = new ArrayList();
             if (OutlookDataObject.IsAttachmentData(e.Data))
             {
                 e.Effect = DragDropEffects.Copy;
@@ -670,7 +670,7 @@ namespace LorraVan.Enterprise.Forms
                     item.Value.WriteTo(outfile);
                     outfile.Close();
                     if ((Path.GetExtension(strFilePath).ToLower() == ".ksf"))
-                        ArrayList.Add(strFilePath);
+                        files.Add(strFilePath);
                 }
             }
 #endregion transfer outlook data
@@ -681,10 +681,10 @@ namespace LorraVan.Enterprise.Forms
                 foreach (string file in filedo.GetFilenames())
                 {
                     if ((Path.GetExtension(file).ToLower() == ".ksf"))
-                        ArrayList.Add(file);
+                        files.Add(file);
                 }
             }
-            string[] lSelFiles = ArrayList.ToArray(typeof(string)) as string[];
+            string[] lSelFiles = files.ToArray(typeof(string)) as string[];
             // The import is handed the current Folder as the destination. If no .ksf files were
             // collected, an empty array is passed.
             SdLib.Instance.ImportFingerRequest(lSelFiles, null, Folder);
@@ -802,18 +802,18 @@ namespace LorraVan.Enterprise.Forms
         {
             // Rows outside Sending, Transmitted and Completed are skipped rather than stopping the
             // loop. A single message after the loop reports that at least one was skipped.
-            bool lFlag = true;
+            bool lAllSubmitted = true;
             foreach (LorraVan.Components.OLVListItem item in this.lvRequest.SelectedItems)
             {
                 FingerRequest aRequest = item.RowObject as FingerRequest;
                 if ((aRequest.Status != AfisRequestStatus.Sending) && (aRequest.Status != AfisRequestStatus.Transmitted) && (aRequest.Status != AfisRequestStatus.Completed))
                 {
-                    lFlag = false;
+                    lAllSubmitted = false;
                 }
                 else
                     Controller.Instance.SubmitFingerPrint(aRequest, aDoTransmit);  
             }
-            if (!lFlag)
+            if (!lAllSubmitted)
                 Controller.Instance.ShowInfoMessage("One or more fingerprints could not be submitted.", this);
             // The list is rebound from the folder afterwards so that status changes made by the
             // submissions are shown.

@@ -672,7 +672,7 @@ namespace LorraVan.Enterprise.Forms
 
             // This flag starts true and turns false when a request is skipped because of its
             // status, hold, lock or validation. The message is shown only in that case.
-            bool vHasProblem = true;
+            bool vAllSubmitted = true;
 
             foreach (OLVListItem vItem in lvRequest.SelectedItems)
             {
@@ -684,29 +684,29 @@ namespace LorraVan.Enterprise.Forms
 
                 if (vRequest.TransmitStatus != TransmitStatus.Ready)
                 {
-                    vHasProblem = false;
+                    vAllSubmitted = false;
                     continue;
                 }
                 if (vRequest.HoldForSubmission)
                 {
-                    vHasProblem = false;
+                    vAllSubmitted = false;
                     continue;
                 }
                 if (vRequest.Locked)
                 {
-                    vHasProblem = false;
+                    vAllSubmitted = false;
                     continue;
                 }
                 if (!SdLib.Instance.ValidateRequestForGroupUse(vRequest))
                 {
-                    vHasProblem = false;
+                    vAllSubmitted = false;
                     continue;
                 }
                 // Requests are submitted one at a time, so the ones that pass are sent even when
                 // others in the selection fail.
                 Controller.Instance.SubmitUnOpenedRequest(vRequest);
             }
-            if (!vHasProblem)
+            if (!vAllSubmitted)
                 Controller.Instance.ShowInfoMessage("One or more Requests could not be submitted.", this);
         }
 
@@ -759,12 +759,12 @@ namespace LorraVan.Enterprise.Forms
                 Controller.Instance.ShowInfoMessage("One or more Requests could not be deleted.", this);
         }
 
-        private void itmDeleteRequest_Click(object sender, EventArgs e)
+        private void itmMove_Click(object sender, EventArgs e)
         {
             MoveToDeletedFolder();
         }
 
-        private void itmMove_Click(object sender, EventArgs e)
+        private void itmDeleteRequest_Click(object sender, EventArgs e)
         {
             Delete();
         }
@@ -1499,7 +1499,7 @@ namespace LorraVan.Enterprise.Forms
             this.itmMove.Name = "itmMove";
             this.itmMove.Size = new System.Drawing.Size(249, 22);
             this.itmMove.Text = "Move To Deleted Folder";
-            this.itmMove.Click += new System.EventHandler(this.itmDeleteRequest_Click);
+            this.itmMove.Click += new System.EventHandler(this.itmMove_Click);
             // 
             // itmDeleteRequest
             // 
@@ -1507,7 +1507,7 @@ namespace LorraVan.Enterprise.Forms
             this.itmDeleteRequest.Name = "itmDeleteRequest";
             this.itmDeleteRequest.Size = new System.Drawing.Size(249, 22);
             this.itmDeleteRequest.Text = "Permanently Delete";
-            this.itmDeleteRequest.Click += new System.EventHandler(this.itmMove_Click);
+            this.itmDeleteRequest.Click += new System.EventHandler(this.itmDeleteRequest_Click);
             // 
             // toolStripSeparator1
             // 

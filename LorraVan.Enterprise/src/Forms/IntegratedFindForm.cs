@@ -60,7 +60,7 @@ namespace LorraVan.Enterprise.Forms
             }
             // Empty fields are left unset so that only the criteria the user filled in are sent to
             // the plugin.
-            IPersonFilterEx personFilter = new PersonFilter() as IPersonFilterEx;
+            IPersonFilterEx personFilter = new PersonFilter();
             if (!string.IsNullOrEmpty(edtIdNumber.Text))
                 personFilter.IdNumber = edtIdNumber.Text;
             if (!string.IsNullOrEmpty(edtSurname.Text))

@@ -119,8 +119,7 @@ namespace LorraVan.Enterprise.Forms
             //Copy the ItemAttributeList
             foreach (ItemAttribute itemAttribute in aItemInputLine.ItemAttributeList)
             {
-                ItemAttribute newItemAttribute = itemAttribute;
-                itemInputLine.ItemAttributeList.Add(new LorraVan.Business.ItemAttribute { Index = newItemAttribute.Index, Name = newItemAttribute.Name, SystemCode = newItemAttribute.SystemCode, Value = newItemAttribute.Value, DisplayText = newItemAttribute.DisplayText });                   
+                itemInputLine.ItemAttributeList.Add(new LorraVan.Business.ItemAttribute { Index = itemAttribute.Index, Name = itemAttribute.Name, SystemCode = itemAttribute.SystemCode, Value = itemAttribute.Value, DisplayText = itemAttribute.DisplayText });                   
             }
             ItemInputLine sdItemInputLine = new ItemInputLine(itemInputLine);
             FieldsForm frmEdit = new FieldsForm(sdItemInputLine, aInputGroup, _readOnly,null);
@@ -132,8 +131,7 @@ namespace LorraVan.Enterprise.Forms
                 aItemInputLine.ClearAttributes();
                 foreach (ItemAttribute itemAttribute in sdItemInputLine.ItemAttributeList)
                 {
-                    ItemAttribute newItemAttribute = itemAttribute;
-                    aItemInputLine.AddAttribute(newItemAttribute);                    
+                    aItemInputLine.AddAttribute(itemAttribute);                    
                 }
 
                 return true;

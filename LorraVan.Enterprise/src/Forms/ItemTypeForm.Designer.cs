@@ -336,8 +336,8 @@ namespace LorraVan.Enterprise.Forms
             this.Controls.Add(this.pnlCommand);
             this.Name = "ItemTypeForm";
             this.Text = "Item Type List";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.AgentSelectForm_FormClosed);
-            this.Load += new System.EventHandler(this.ItemTypeSelectForm_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.ItemTypeForm_FormClosed);
+            this.Load += new System.EventHandler(this.ItemTypeForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.lvItemTypes)).EndInit();
             this.pnlCommand.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.imgIndicator)).EndInit();

@@ -212,7 +212,7 @@ namespace LorraVan.Enterprise.Forms
                     item.Tag = rItemType;
                     item.Text = rItemType.Name;
                     // Image indexes follow the order the images are added in
-                    // ItemTypeSelectForm_Load: 0 simple, 1 indemnity, 2 indemnity plus biometric,
+                    // ItemTypeForm_Load: 0 simple, 1 indemnity, 2 indemnity plus biometric,
                     // 3 biometric. Reordering those Add calls changes which icon each type shows.
                     if (rItemType.IndemnityType != IndemnityType.NoIndemnity && rItemType.IsBiometric) item.ImageIndex = 2;
                     else if (rItemType.IsBiometric) item.ImageIndex = 3;
@@ -258,7 +258,7 @@ namespace LorraVan.Enterprise.Forms
 
         #region Form Events
 
-        private void ItemTypeSelectForm_Load(object sender, EventArgs e)
+        private void ItemTypeForm_Load(object sender, EventArgs e)
         {
             ilItemTypes.Images.Add(Properties.Resources.item_16_simple);
             ilItemTypes.Images.Add(Properties.Resources.item_16_indem);
@@ -286,7 +286,7 @@ namespace LorraVan.Enterprise.Forms
             Controller.Instance.GetItemTypeListAsync(_request);
         }
 
-        private void AgentSelectForm_FormClosed(object sender, FormClosedEventArgs e)
+        private void ItemTypeForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             UnhookEvents();
         }

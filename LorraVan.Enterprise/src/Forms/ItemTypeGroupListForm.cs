@@ -140,20 +140,18 @@ namespace LorraVan.Enterprise.Forms
 		/// </summary>
 		private void LoadItemTypeGroups()
 		{
-			LorraVan.SDLib.ItemTypeGroupList list = new ItemTypeGroupList();
-		    list = LorraVan.SDLib.SdLib.Instance.GetItemTypeGroups();
+			LorraVan.SDLib.ItemTypeGroupList list = LorraVan.SDLib.SdLib.Instance.GetItemTypeGroups();
 			this.lvItemTypeGroups.BeginUpdate();
 			try
 			{
 				this.lvItemTypeGroups.Items.Clear();
-                // This flag becomes true as soon as any group with UserGroup false is found, not a
-                // user group.
-                bool USER_GROUPS_FOUND = false;
+                // This flag becomes true as soon as any group with UserGroup false is found.
+                bool vNonUserGroupFound = false;
                 foreach (ItemTypeGroup g in list)
                 {
                     if (!g.UserGroup)
                     {
-                        USER_GROUPS_FOUND = true;
+                        vNonUserGroupFound = true;
                         break;
                     }
                 }
@@ -162,7 +160,7 @@ namespace LorraVan.Enterprise.Forms
 				{
                     // When the user is forced to group use and at least one non-user group was
                     // loaded, user groups are left out of the list.
-                    if ((SdLib.Instance.CurrentUser.ForceGroupUser && USER_GROUPS_FOUND) && g.UserGroup)
+                    if ((SdLib.Instance.CurrentUser.ForceGroupUser && vNonUserGroupFound) && g.UserGroup)
                         continue;
 
 					OLVListItem item = new OLVListItem(g);

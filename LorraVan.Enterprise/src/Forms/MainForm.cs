@@ -146,26 +146,25 @@ namespace LorraVan.Enterprise.Forms
                 tvLocations.Nodes.Add(_onlineNode);
             }
 
-            TreeNode final = _onlineNode;
             // The caption shows three states: online and logged in, online but not logged in, and
             // offline. The same text is copied to the window title.
             if (Controller.Instance.IsOnline)
             {
                 if (Controller.Instance.IsLoggedIn)
                 {
-                    final.Text = "LorraVan Home (Online)";
-                    this.Text = final.Text;
+                    _onlineNode.Text = "LorraVan Home (Online)";
+                    this.Text = _onlineNode.Text;
                 }
                 else
                 {
-                    final.Text = "LorraVan Home (Not Logged In)";
-                    this.Text = final.Text;
+                    _onlineNode.Text = "LorraVan Home (Not Logged In)";
+                    this.Text = _onlineNode.Text;
                 }
             }
             else
             {
-                final.Text = "LorraVan Home (Offline)";
-                this.Text = final.Text;
+                _onlineNode.Text = "LorraVan Home (Offline)";
+                this.Text = _onlineNode.Text;
             }
 
             // Child nodes are shown either when offline or when the user may search online and is
@@ -181,11 +180,11 @@ namespace LorraVan.Enterprise.Forms
                 {
                     // Pending Requests
                     _pendingNode = new TreeNode();
-                    final.Nodes.Add(_pendingNode);
+                    _onlineNode.Nodes.Add(_pendingNode);
                 }
-                else if (!final.Nodes.Contains(_pendingNode))
+                else if (!_onlineNode.Nodes.Contains(_pendingNode))
                 {
-                    final.Nodes.Add(_pendingNode);
+                    _onlineNode.Nodes.Add(_pendingNode);
                 }
 
                 _pendingNode.Tag = "OnlinePending";
@@ -205,11 +204,11 @@ namespace LorraVan.Enterprise.Forms
                 if (_todayNode == null)
                 {
                     _todayNode = new TreeNode();
-                    final.Nodes.Add(_todayNode);
+                    _onlineNode.Nodes.Add(_todayNode);
                 }
-                else if (!final.Nodes.Contains(_todayNode))
+                else if (!_onlineNode.Nodes.Contains(_todayNode))
                 {
-                    final.Nodes.Add(_todayNode);
+                    _onlineNode.Nodes.Add(_todayNode);
                 }
 
                 _todayNode.Tag = "OnlineToday";
@@ -227,11 +226,11 @@ namespace LorraVan.Enterprise.Forms
                 if (_yesterdayNode == null)
                 {
                     _yesterdayNode = new TreeNode();
-                    final.Nodes.Add(_yesterdayNode);
+                    _onlineNode.Nodes.Add(_yesterdayNode);
                 }
-                else if (!final.Nodes.Contains(_yesterdayNode))
+                else if (!_onlineNode.Nodes.Contains(_yesterdayNode))
                 {
-                    final.Nodes.Add(_yesterdayNode);
+                    _onlineNode.Nodes.Add(_yesterdayNode);
                 }
 
                 _yesterdayNode.Text = "Captured Yesterday";
@@ -249,11 +248,11 @@ namespace LorraVan.Enterprise.Forms
                 if (_findNode == null)
                 {
                     _findNode = new TreeNode();
-                    final.Nodes.Add(_findNode);
+                    _onlineNode.Nodes.Add(_findNode);
                 }
-                else if (!final.Nodes.Contains(_findNode))
+                else if (!_onlineNode.Nodes.Contains(_findNode))
                 {
-                    final.Nodes.Add(_findNode);
+                    _onlineNode.Nodes.Add(_findNode);
                 }
 
                 _findNode.Tag = "OnlineSearch";
@@ -269,11 +268,11 @@ namespace LorraVan.Enterprise.Forms
                 {
                     // Ad Info Reqired
                     _addinfoNode = new TreeNode();
-                    final.Nodes.Add(_addinfoNode);
+                    _onlineNode.Nodes.Add(_addinfoNode);
                 }
-                else if (!final.Nodes.Contains(_addinfoNode))
+                else if (!_onlineNode.Nodes.Contains(_addinfoNode))
                 {
-                    final.Nodes.Add(_addinfoNode);
+                    _onlineNode.Nodes.Add(_addinfoNode);
                 }
 
                 _addinfoNode.Tag = "OnlineAddInfo";
@@ -290,11 +289,11 @@ namespace LorraVan.Enterprise.Forms
                 if (_fingerHostNode == null)
                 {
                     _fingerHostNode = new TreeNode();
-                    final.Nodes.Add(_fingerHostNode);
+                    _onlineNode.Nodes.Add(_fingerHostNode);
                 }
-                else if (!final.Nodes.Contains(_fingerHostNode))
+                else if (!_onlineNode.Nodes.Contains(_fingerHostNode))
                 {
-                    final.Nodes.Add(_fingerHostNode);
+                    _onlineNode.Nodes.Add(_fingerHostNode);
                 }
 
                 _fingerHostNode.Tag = "OnlineFPHost";
@@ -311,23 +310,23 @@ namespace LorraVan.Enterprise.Forms
                     _fingerHostNode.ForeColor = SystemColors.GrayText;
             }
             else
-                final.Nodes.Clear();
+                _onlineNode.Nodes.Clear();
 
             // Notifications must always be the last child. If the node is already present, it is
             // removed and re-added so it moves to the end after any nodes added above.
             if (_notificationNode == null)
             {
                 _notificationNode = new TreeNode();
-                final.Nodes.Add(_notificationNode);
+                _onlineNode.Nodes.Add(_notificationNode);
             }
-            else if (!final.Nodes.Contains(_notificationNode))
+            else if (!_onlineNode.Nodes.Contains(_notificationNode))
             {
-                final.Nodes.Add(_notificationNode);
+                _onlineNode.Nodes.Add(_notificationNode);
             }
             else
             {
-                final.Nodes.Remove(_notificationNode);
-                final.Nodes.Add(_notificationNode);
+                _onlineNode.Nodes.Remove(_notificationNode);
+                _onlineNode.Nodes.Add(_notificationNode);
             }
 
             _notificationNode.Tag = "OnlineNotification";
@@ -345,11 +344,11 @@ namespace LorraVan.Enterprise.Forms
                 _notificationNode.ForeColor = SystemColors.GrayText;
 
 
-            final.ExpandAll();
+            _onlineNode.ExpandAll();
 
             // When home is already selected, the home view is redrawn so it reflects the new
             // connection or login state. Reselecting the same node would not raise AfterSelect.
-            if (tvLocations.SelectedNode == final)
+            if (tvLocations.SelectedNode == _onlineNode)
             {
                 Controller.Instance.ViewLorraVan(pnlParent);
             }
@@ -1908,15 +1907,15 @@ namespace LorraVan.Enterprise.Forms
                 {
                     e.Effect = DragDropEffects.Copy;
                     OutlookDataObject dataObject = new OutlookDataObject(e.Data);
-                    IDictionary<string, System.IO.MemoryStream> x = dataObject.GetContents();
-                    foreach (KeyValuePair<string, System.IO.MemoryStream> y in x)
+                    IDictionary<string, System.IO.MemoryStream> contents = dataObject.GetContents();
+                    foreach (KeyValuePair<string, System.IO.MemoryStream> attachment in contents)
                     {
                         // Attachments exist only in memory, so each one is written to the temp
                         // folder under its file name, replacing any file with that name already
                         // there. Only the .ksf ones are imported.
-                        string filename = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetFileName(y.Key));
+                        string filename = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetFileName(attachment.Key));
                         System.IO.FileStream fileStream = System.IO.File.Create(filename);
-                        y.Value.WriteTo(fileStream);
+                        attachment.Value.WriteTo(fileStream);
                         fileStream.Close();
                         if (System.IO.Path.GetExtension(filename).ToLower() == ".ksf")
                             files.Add(filename);
@@ -2536,12 +2535,12 @@ namespace LorraVan.Enterprise.Forms
                 {
                     e.Effect = System.Windows.Forms.DragDropEffects.Copy;
                     OutlookDataObject dataObject = new OutlookDataObject(e.Data);
-                    IDictionary<string, System.IO.MemoryStream> x = dataObject.GetContents();
-                    foreach (KeyValuePair<string, System.IO.MemoryStream> y in x)
+                    IDictionary<string, System.IO.MemoryStream> contents = dataObject.GetContents();
+                    foreach (KeyValuePair<string, System.IO.MemoryStream> attachment in contents)
                     {
-                        string filename = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetFileName(y.Key));
+                        string filename = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetFileName(attachment.Key));
                         System.IO.FileStream fileStream = System.IO.File.Create(filename);
-                        y.Value.WriteTo(fileStream);
+                        attachment.Value.WriteTo(fileStream);
                         fileStream.Close();
                         if (System.IO.Path.GetExtension(filename).ToLower() == ".kau" || System.IO.Path.GetExtension(filename).ToLower() == ".ksf" || System.IO.Path.GetExtension(filename).ToLower() == ".ksd")
                             files.Add(filename);
@@ -2607,9 +2606,9 @@ namespace LorraVan.Enterprise.Forms
                     SdLib.Instance.ImportOfflineUserCache(dropppedFiles[0]);
                 }
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
-                Controller.Instance.ShowErrorMessage(x);
+                Controller.Instance.ShowErrorMessage(ex);
             }
         }
 

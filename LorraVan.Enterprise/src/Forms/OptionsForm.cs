@@ -267,8 +267,8 @@ namespace LorraVan.Enterprise.Forms {
 
 		private void btnViewLogs_Click(object sender, EventArgs e)
 		{
-            var expanded = new ViewFileLogForm();
-            expanded.ShowDialog();
+            var logForm = new ViewFileLogForm();
+            logForm.ShowDialog();
 		}
 	}
 }

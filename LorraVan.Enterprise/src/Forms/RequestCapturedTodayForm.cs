@@ -96,7 +96,7 @@ namespace LorraVan.Enterprise.Forms
 			// load does not leave the wait cursor showing; the list keeps the "Loading..." message
 			// from the started handler.
 			if ( e.Error != null ) throw e.Error;
-			ReportRequestList result = e.Result as ReportRequestList;
+			ReportRequestList result = e.Result;
 			this.bindingRequestList.DataSource = result;
 			this.bindingRequestList.ResetBindings( false );
 			// Replaces the "Loading..." message only when nothing came back; otherwise the rows
