@@ -1,4 +1,4 @@
-using Smart.Windows.Forms;
+using System.Windows.Forms;
 
 namespace LorraVan.SDLib
 {

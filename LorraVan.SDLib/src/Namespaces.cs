@@ -19,7 +19,6 @@ namespace LorraVan.Support.Forms { }
 namespace LorraVan.Tools { }
 namespace LorraVan.UtilityLib { }
 namespace LorraVan.Utils { }
-namespace Smart.Windows.Forms { }
 namespace SmartControls.Controls { }
 namespace SmartControls.Extensions { }
 namespace SmartControls.Forms { }
