@@ -724,11 +724,10 @@ namespace LorraVan.SDLib
 
       // The groups are removed from both the business PrerequisiteGroupList and the wrapper
       // list, so a reload does not bring them back.
-      this.InternalRequest.PrerequisiteGroupList.RemoveAll(c => c.PrerequisiteTypeList.Exists(x =>
-          x.CategoryKey == aItem.ItemTypeCategoryKey && x.TypeKey == aItem.ItemTypeTypeKey));
-      PrerequisiteGroups.RemoveAll(c => c.InternalGroup.PrerequisiteTypeList.Exists(x =>
-          x.CategoryKey == aItem.ItemTypeCategoryKey && x.TypeKey == aItem.ItemTypeTypeKey
-          ));
+      Predicate<PrerequisiteGroupEx> vForItemType = c => c.PrerequisiteTypeList.Exists(x =>
+          x.CategoryKey == aItem.ItemTypeCategoryKey && x.TypeKey == aItem.ItemTypeTypeKey);
+      this.InternalRequest.PrerequisiteGroupList.RemoveAll(vForItemType);
+      PrerequisiteGroups.RemoveAll(c => vForItemType(c.InternalGroup));
 
 
     }
