@@ -357,7 +357,7 @@ namespace LorraVan.Enterprise
 					else
 						mItemInputLine = aItem.ItemInputGroupList[0].ItemInputLineList[0];
 
-					FieldsForm mFieldsForm = new FieldsForm(mItemInputLine, aItem.InputGroupList[0], aReadOnly, null);
+					FieldsForm mFieldsForm = new FieldsForm(mItemInputLine, aItem.InputGroupList[0], aReadOnly, null, null);
 					mFieldsForm.Owner = aParentForm;
 					mFieldsForm.ShowDialog();
 
@@ -417,7 +417,7 @@ namespace LorraVan.Enterprise
 				else
 					mItemInputLine = aItem.ItemInputGroupList[0].ItemInputLineList[0];
 
-				FieldsForm mFieldsForm = new FieldsForm(mItemInputLine, aItem.InputGroupList[0], false, aItemTypeReferenceList);
+				FieldsForm mFieldsForm = new FieldsForm(mItemInputLine, aItem.InputGroupList[0], false, aItemTypeReferenceList, aItem.ItemTypeCode);
 				mFieldsForm.Owner = aParentForm;
 				mFieldsForm.ItemTypeReferenceList = aItemTypeReferenceList;
 				mFieldsForm.ShowDialog();

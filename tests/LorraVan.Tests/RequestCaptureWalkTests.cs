@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using LorraVan.Enterprise;
 using LorraVan.Enterprise.Forms;
 using LorraVan.Enterprise.Support;
+using LorraVan.Integration;
 using LorraVan.SDLib;
 using Xunit;
 
@@ -50,7 +52,7 @@ namespace LorraVan.Tests
             InputGroup vGroup = vItem.InputGroupList[0];
             ItemInputLine vLine = vItem.AddGroup(vGroup).AddLine();
 
-            FieldsForm vForm = new FieldsForm(vLine, vGroup, false, null);
+            FieldsForm vForm = new FieldsForm(vLine, vGroup, false, null, null);
             vForm.Show();
             Application.DoEvents();
             try
@@ -62,6 +64,39 @@ namespace LorraVan.Tests
 
                 vLevel.Text = "DEG";
                 Assert.False(vCopy.ReadOnly);
+            }
+            finally
+            {
+                vForm.Close();
+            }
+        }
+
+        /// <summary>
+        /// The person's reference sets for the item's type fill the line: once the id number
+        /// matches the only set, the issue date is taken from it.
+        /// </summary>
+        [Fact]
+        public void IdentityLineIsPrefilledFromThePersonsReferenceSet()
+        {
+            Item vItem = Item.Create(SdLib.Instance.GetItemTypes().Find(t => t.Code == "IDV"));
+            InputGroup vGroup = vItem.InputGroupList[0];
+            ItemInputLine vLine = vItem.AddGroup(vGroup).AddLine();
+            OfflineItemType vReference = new OfflineItemType() { Code = "IDV" };
+            vReference.AttributeList.Add(new List<OfflineAttribute>()
+            {
+                new OfflineAttribute() { Index = 1, Value = "8001015009087" },
+                new OfflineAttribute() { Index = 2, Value = "2012-05-14" }
+            });
+
+            FieldsForm vForm = new FieldsForm(vLine, vGroup, false, new List<IItemType>() { vReference }, vItem.ItemTypeCode);
+            vForm.Show();
+            Application.DoEvents();
+            try
+            {
+                TableLayoutPanel vFields = typeof(FieldsForm).GetField("tblAttributes", Private).GetValue(vForm) as TableLayoutPanel;
+                vFields.GetControlFromPosition(1, 0).Text = "8001015009087";
+
+                Assert.Equal("2012-05-14", vFields.GetControlFromPosition(1, 1).Text);
             }
             finally
             {

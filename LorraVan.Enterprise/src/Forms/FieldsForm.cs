@@ -86,7 +86,8 @@ namespace LorraVan.Enterprise.Forms
             ItemInputLine aItemInputLine,
             InputGroup aInputGroup,
             bool aReadOnly,
-            List<IItemType> aItemTypeReferenceList)
+            List<IItemType> aItemTypeReferenceList,
+            string aItemTypeCode)
         {
             this.InitializeComponent();
             _readOnly = aReadOnly;
@@ -106,7 +107,7 @@ namespace LorraVan.Enterprise.Forms
             // Load the field values.
             ItemTypeReferenceList = aItemTypeReferenceList;
             // LoadAttributeSets reads ItemTypeReference, so it must be set before the call.
-            ItemTypeReference = null;
+            ItemTypeReference = aItemTypeReferenceList == null ? null : aItemTypeReferenceList.Find(c => c.Code == aItemTypeCode);
             LoadAttributeSets();
 
             foreach (InputAttribute vInputAttribute in aInputGroup.InputAttributeList)

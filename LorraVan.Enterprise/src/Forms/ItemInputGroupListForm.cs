@@ -122,7 +122,7 @@ namespace LorraVan.Enterprise.Forms
                 itemInputLine.ItemAttributeList.Add(new LorraVan.Business.ItemAttribute { Index = itemAttribute.Index, Name = itemAttribute.Name, SystemCode = itemAttribute.SystemCode, Value = itemAttribute.Value, DisplayText = itemAttribute.DisplayText });                   
             }
             ItemInputLine sdItemInputLine = new ItemInputLine(itemInputLine);
-            FieldsForm frmEdit = new FieldsForm(sdItemInputLine, aInputGroup, _readOnly,null);
+            FieldsForm frmEdit = new FieldsForm(sdItemInputLine, aInputGroup, _readOnly,null, null);
             frmEdit.ShowDialog();
 
             if (frmEdit.DialogResult == DialogResult.OK)
